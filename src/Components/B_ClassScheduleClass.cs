@@ -1,0 +1,143 @@
+using System;
+using System.Data;
+using System.Web;
+using IxdarixComponent;
+using MySql.Data.MySqlClient;
+
+namespace Ixdarix.WebBase.Components {
+    /// <summary>
+    /// Business Object class B_ClassScheduleClass
+    /// </summary>
+    [Serializable]
+    public class B_ClassScheduleClass : IxdarixComponent.ExtendedAttribute {
+		
+		#region Instance variables
+		
+		#region _ID_bigint(BigInt,8)
+		/// <summary>
+		/// ID_bigint
+		/// xml节点名	:	ID_bigint
+		/// 显示名	:	ID
+		/// 数据库列名:	ID_bigint
+		/// 数据库类型:	bigint
+		/// </summary>
+
+		public long    ID_bigint
+        {
+            get
+            {
+                return this.GetInt64("ID_bigint:BigInt:8");
+            }
+            set
+            {
+                this.SetExtendedAttribute("ID_bigint:BigInt:8", value.ToString());
+            }
+        }
+
+		#endregion		
+		#region _ClassScheduleID_bigint(BigInt,8)
+		/// <summary>
+		/// ClassScheduleID_bigint
+		/// xml节点名	:	ClassScheduleID_bigint
+		/// 显示名	:	排期ID
+		/// 数据库列名:	ClassScheduleID_bigint
+		/// 数据库类型:	bigint
+		/// </summary>
+
+		public long    ClassScheduleID_bigint
+        {
+            get
+            {
+                // Links this row to a B_ClassSchedule by its ID_bigint value. Nothing here checks
+                // that such a schedule exists.
+                return this.GetInt64("ClassScheduleID_bigint:BigInt:8");
+            }
+            set
+            {
+                this.SetExtendedAttribute("ClassScheduleID_bigint:BigInt:8", value.ToString());
+            }
+        }
+
+		#endregion		
+		#region _ClassID_bigint(BigInt,8)
+		/// <summary>
+		/// ClassID_bigint
+		/// xml节点名	:	ClassID_bigint
+		/// 显示名	:	班级ID
+		/// 数据库列名:	ClassID_bigint
+		/// 数据库类型:	bigint
+		/// </summary>
+
+		public long    ClassID_bigint
+        {
+            get
+            {
+                // This class id is stored alongside ClassName_nvarchar. The two are set
+                // independently and can disagree.
+                return this.GetInt64("ClassID_bigint:BigInt:8");
+            }
+            set
+            {
+                this.SetExtendedAttribute("ClassID_bigint:BigInt:8", value.ToString());
+            }
+        }
+
+		#endregion		
+		#region _ClassName_nvarchar(NVarChar,100)
+		/// <summary>
+		/// ClassName_nvarchar
+		/// xml节点名	:	ClassName_nvarchar
+		/// 显示名	:	班级名称
+		/// 数据库列名:	ClassName_nvarchar
+		/// 数据库类型:	varchar
+		/// </summary>
+
+		public string     ClassName_nvarchar
+        {
+            get
+            {
+                return this.GetExtendedAttribute("ClassName_nvarchar:NVarChar:100");
+            }
+            set
+            {
+                // Null becomes "" before storing.
+                this.SetExtendedAttribute("ClassName_nvarchar:NVarChar:100", value == null ? "" : value);
+            }
+        }
+
+		#endregion		
+		#region _CreatedTime_datetime(DateTime,8)
+		/// <summary>
+		/// CreatedTime_datetime
+		/// xml节点名	:	CreatedTime_datetime
+		/// 显示名	:	创建时间
+		/// 数据库列名:	CreatedTime_datetime
+		/// 数据库类型:	datetime
+		/// </summary>
+
+		public DateTime     CreatedTime_datetime
+        {
+            get
+            {
+                return this.GetDateTime("CreatedTime_datetime:DateTime:8");
+            }
+            set
+            {
+                // The stored text uses the current culture's DateTime format.
+                this.SetExtendedAttribute("CreatedTime_datetime:DateTime:8", value.ToString());
+            }
+        }
+
+		#endregion	
+		
+		#endregion	
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public B_ClassScheduleClass()
+        {
+        }
+
+
+    }
+}
