@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Web;
-using IxdarixComponent;
 using MySql.Data.MySqlClient;
 
 namespace Ixdarix.WebBase.Components {
@@ -9,7 +8,7 @@ namespace Ixdarix.WebBase.Components {
     /// Business Object class B_ExamExerciseClass
     /// </summary>
     [Serializable]
-    public class B_ExamExerciseClass : IxdarixComponent.ExtendedAttribute {
+    public class B_ExamExerciseClass : ExtendedAttribute {
 		
 		#region Instance variables
 		

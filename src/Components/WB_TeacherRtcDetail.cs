@@ -1,5 +1,4 @@
 using System;
-using Ixdarix.WebBase.Tools;
 
 namespace Ixdarix.WebBase.Components
 {

@@ -7,7 +7,7 @@ namespace Ixdarix.WebBase.Components{
 	/// getters and setters must use the same key text, or a written value is never read back.
 	/// </summary>
 	[Serializable]
-	public class WCR_IntegralStatRule : Ixdarix.WebBase.Library.ExtendedAttribute{
+	public class WCR_IntegralStatRule : ExtendedAttribute{
 		/// <summary>
 		///ID
 		/// </summary>

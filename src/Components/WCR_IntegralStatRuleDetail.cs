@@ -7,7 +7,7 @@ namespace Ixdarix.WebBase.Components{
 	/// keys match the byte sizes of bigint and int.
 	/// </summary>
 	[Serializable]
-	public class WCR_IntegralStatRuleDetail : Ixdarix.WebBase.Library.ExtendedAttribute{
+	public class WCR_IntegralStatRuleDetail : ExtendedAttribute{
 		/// <summary>
 		///ID主键
 		/// </summary>

@@ -7,7 +7,7 @@ namespace Ixdarix.WebBase.Components{
 	/// using the device.
 	/// </summary>
 	[Serializable]
-	public class WCR_LiveShow : Ixdarix.WebBase.Library.ExtendedAttribute{
+	public class WCR_LiveShow : ExtendedAttribute{
 		/// <summary>
 		///ID主键
 		/// </summary>

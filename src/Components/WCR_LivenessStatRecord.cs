@@ -7,7 +7,7 @@ namespace Ixdarix.WebBase.Components{
 	/// next to their IDs, so a later rename is not reflected in older rows.
 	/// </summary>
 	[Serializable]
-	public class WCR_LivenessStatRecord : Ixdarix.WebBase.Library.ExtendedAttribute{
+	public class WCR_LivenessStatRecord : ExtendedAttribute{
 		/// <summary>
 		///ID主键
 		/// </summary>

@@ -6,7 +6,7 @@ namespace Ixdarix.WebBase.Components{
 	/// This is the liveness rule header. Its detail lines point back through RuleID_bigint.
 	/// </summary>
 	[Serializable]
-	public class WCR_LivenessStatRule : Ixdarix.WebBase.Library.ExtendedAttribute{
+	public class WCR_LivenessStatRule : ExtendedAttribute{
 		/// <summary>
 		///ID
 		/// </summary>

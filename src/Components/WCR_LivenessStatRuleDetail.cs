@@ -7,7 +7,7 @@ namespace Ixdarix.WebBase.Components{
 	/// cap.
 	/// </summary>
 	[Serializable]
-	public class WCR_LivenessStatRuleDetail : Ixdarix.WebBase.Library.ExtendedAttribute{
+	public class WCR_LivenessStatRuleDetail : ExtendedAttribute{
 		/// <summary>
 		///ID
 		/// </summary>

@@ -6,7 +6,7 @@ namespace Ixdarix.WebBase.Components{
 	/// The file name differs from the class name WCR_LoginLog. Callers refer to the class name.
 	/// </summary>
 	[Serializable]
-	public class WCR_LoginLog : Ixdarix.WebBase.Library.ExtendedAttribute{
+	public class WCR_LoginLog : ExtendedAttribute{
 		/// <summary>
 		///ID
 		/// </summary>

@@ -6,7 +6,7 @@ namespace Ixdarix.WebBase.Components{
 	/// Maps a row ID to a region ID and its display name.
 	/// </summary>
 	[Serializable]
-	public class WCR_NewArea : Ixdarix.WebBase.Library.ExtendedAttribute{
+	public class WCR_NewArea : ExtendedAttribute{
 		/// <summary>
 		///ID主键
 		/// </summary>

@@ -7,7 +7,7 @@ namespace Ixdarix.WebBase.Components{
 	/// question.
 	/// </summary>
 	[Serializable]
-	public class WCR_NewExamItem : Ixdarix.WebBase.Library.ExtendedAttribute{
+	public class WCR_NewExamItem : ExtendedAttribute{
 		/// <summary>
 		///ID主键
 		/// </summary>

@@ -7,7 +7,7 @@ namespace Ixdarix.WebBase.Components{
 	/// subject, school and area, so the names can drift from their source rows.
 	/// </summary>
 	[Serializable]
-	public class WCR_NewExamPaper : Ixdarix.WebBase.Library.ExtendedAttribute{
+	public class WCR_NewExamPaper : ExtendedAttribute{
 		/// <summary>
 		///ID主键
 		/// </summary>

@@ -6,7 +6,7 @@ namespace Ixdarix.WebBase.Components{
 	/// A subject with its picture and its course count.
 	/// </summary>
 	[Serializable]
-	public class WCR_NewSubject : Ixdarix.WebBase.Library.ExtendedAttribute{
+	public class WCR_NewSubject : ExtendedAttribute{
 		/// <summary>
 		///ID主键
 		/// </summary>

@@ -7,7 +7,7 @@ namespace Ixdarix.WebBase.Components{
 	/// different StatKey_nvarchar values.
 	/// </summary>
 	[Serializable]
-	public class WCR_OneClassStat : Ixdarix.WebBase.Library.ExtendedAttribute{
+	public class WCR_OneClassStat : ExtendedAttribute{
 		/// <summary>
 		///ID主键
 		/// </summary>

@@ -1,5 +1,4 @@
 using System;
-using WebBase;
 namespace Ixdarix.WebBase.Components
 {
     /// <summary>

@@ -1,7 +1,5 @@
 #region Using
 using System;
-using Ixdarix.WebBase.Core.Model;
-using Ixdarix.WebBase.Core.Model.Domain;
 #endregion
 namespace Ixdarix.WebBase.Components
 {

@@ -11,7 +11,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("SchoolID");
+                string objStr = SafeCookie.GetCookie("SchoolID");
                 if (string.IsNullOrEmpty(objStr))
                     return "";
                 else
@@ -27,7 +27,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("TeacherUserEducation");
+                string objStr = SafeCookie.GetCookie("TeacherUserEducation");
                 if (string.IsNullOrEmpty(objStr))
                     return "";
                 else
@@ -42,7 +42,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("TeacherUserID");
+                string objStr = SafeCookie.GetCookie("TeacherUserID");
                 if (string.IsNullOrEmpty(objStr))
                     return 0;
                 else
@@ -57,7 +57,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("TeacherUserName");
+                string objStr = SafeCookie.GetCookie("TeacherUserName");
                 if (string.IsNullOrEmpty(objStr))
                     return "";
                 else
@@ -73,7 +73,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("TeacherPhoto");
+                string objStr = SafeCookie.GetCookie("TeacherPhoto");
                 if (string.IsNullOrEmpty(objStr))
                     return "http://student.portal.example/mb/img/touxiang.jpg";
                 else

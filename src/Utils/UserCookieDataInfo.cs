@@ -11,7 +11,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("UserID");
+                string objStr = SafeCookie.GetCookie("UserID");
                 if (string.IsNullOrEmpty(objStr))
                     return 0;
                 else
@@ -26,7 +26,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("SchoolID");
+                string objStr = SafeCookie.GetCookie("SchoolID");
                 if (string.IsNullOrEmpty(objStr))
                     return 0;
                 else
@@ -41,7 +41,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("UserName");
+                string objStr = SafeCookie.GetCookie("UserName");
                 if (string.IsNullOrEmpty(objStr))
                     return "";
                 else
@@ -56,7 +56,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("MajorName");
+                string objStr = SafeCookie.GetCookie("MajorName");
                 if (string.IsNullOrEmpty(objStr))
                     return "";
                 else
@@ -71,7 +71,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("MajorID");
+                string objStr = SafeCookie.GetCookie("MajorID");
                 if (string.IsNullOrEmpty(objStr))
                     return 0;
                 else
@@ -86,7 +86,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("SchoolName");
+                string objStr = SafeCookie.GetCookie("SchoolName");
                 if (string.IsNullOrEmpty(objStr))
                     return "";
                 else
@@ -101,7 +101,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("GradeLevel");
+                string objStr = SafeCookie.GetCookie("GradeLevel");
                 if (string.IsNullOrEmpty(objStr))
                     return 0;
                 else
@@ -116,7 +116,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("Photo");
+                string objStr = SafeCookie.GetCookie("Photo");
                 if (string.IsNullOrEmpty(objStr))
                     return "";
                 else
@@ -131,7 +131,7 @@ namespace Ixdarix.WebBase.Utils
         {
             get
             {
-                string objStr = Globals.GetCookie("FinishSchool");
+                string objStr = SafeCookie.GetCookie("FinishSchool");
                 if (string.IsNullOrEmpty(objStr))
                     return "";
                 else

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Data.Common;
-using Ixdarix.DbUtility;
 using Ixdarix.WebBase.Components;
 
 namespace Ixdarix.WebBase.Data.CommonDataLayer

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 
-using Ixdarix.Utils;
 using Ixdarix.WebBase.Components;
 
 namespace Ixdarix.WebBase.Data.CommonDataLayer

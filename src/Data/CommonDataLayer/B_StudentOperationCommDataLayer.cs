@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Collections.Specialized;
-using Ixdarix.Framework;
 using Ixdarix.WebBase.Components;
 using Ixdarix.WebBase;
 namespace Ixdarix.WebBase.Data.CommonDataLayer

@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Collections;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using Ixdarix.WebBase.Web.ViewModels;
 using Ixdarix.WebBase.Components;
 #endregion
 

@@ -71,7 +71,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             // them first stops a second @ID_bigint from being added.
             sqlCmd.Parameters.Clear();
             SqlParameter[] dp = new SqlParameter[] { DbClass.AddSqlParameter("@ID_bigint", ID_bigint, SqlDbType.BigInt) };
-            using (DbDataReader reader = new Ixdarix.WebBase.Components.DbClass().ExecuteReader("SELECT * FROM SV_StudentSurveyItems WHERE ID_bigint=@ID_bigint", dp, sqlCmd))
+            using (DbDataReader reader = new DbClass().ExecuteReader("SELECT * FROM SV_StudentSurveyItems WHERE ID_bigint=@ID_bigint", dp, sqlCmd))
             {
                 if (reader.Read())
                 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Collections.Specialized;
-using Ixdarix.WebBase.Business.AssertUtility;
 
 using Ixdarix.WebBase.Components;
 namespace Ixdarix.WebBase.Data.CommonDataLayer

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data.Common;
 
 using Ixdarix.WebBase.Components;
-using Ixdarix.WebBase.Common.Tools;
 
 
 namespace Ixdarix.WebBase.Data.CommonDataLayer

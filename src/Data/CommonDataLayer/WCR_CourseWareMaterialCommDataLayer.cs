@@ -1,5 +1,4 @@
 using Dapper;
-using Ixdarix.WebBase.Common;
 using Ixdarix.WebBase.Components;
 using MySql.Data.MySqlClient;
 using System;

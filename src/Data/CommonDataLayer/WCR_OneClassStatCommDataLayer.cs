@@ -9,7 +9,6 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 	using Ixdarix.WebBase;
 	
 	using Ixdarix.WebBase.Components;
-	using Ixdarix.WebBase.CommonUtils;
 	
 	/// <summary>
 	/// Data access for WCR_OneClassStat rows. It mirrors the subject layer, with a second overload

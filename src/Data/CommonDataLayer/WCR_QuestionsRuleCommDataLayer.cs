@@ -7,8 +7,6 @@ using System.Collections.Specialized;
 using Ixdarix.WebBase.Data;
 using System.Data.SqlClient;
 using System.Data;
-using Ixdarix.Web;
-using Ixdarix.WebBase.Util;
 
 namespace Ixdarix.WebBase.Data.CommonDataLayer
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Ixdarix.WebBase.Components;
 using System.Web;
-using Ixdarix.Common;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Collections.Specialized;

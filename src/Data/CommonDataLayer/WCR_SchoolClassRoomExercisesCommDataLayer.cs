@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using Newtonsoft.Json.Linq;
-using Ixdarix.WebBase.Common;
 using Ixdarix.WebBase.Components;
 
 namespace Ixdarix.WebBase.Data.CommonDataLayer

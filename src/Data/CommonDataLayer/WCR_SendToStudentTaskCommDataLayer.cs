@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using Ixdarix.WebBase.Components;
-using Ixdarix.WebBase.DAO;
 using System.Data.SqlClient;
 using System.Data;
 using System.Collections.Specialized;
@@ -80,7 +79,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             SqlParameter[] dp = { DbClass.AddSqlParameter("@ID_bigint", ID_bigint, SqlDbType.BigInt) };
             // The reader is disposed when the using block ends, including on the early return, so
             // the entity has to be filled before leaving the block.
-            using (System.Data.Common.DbDataReader reader = new DAO.DbClass().ExecuteReader(@"SELECT * FROM WCR_SendToStudentTask WHERE ID_bigint=@ID_bigint", dp))
+            using (System.Data.Common.DbDataReader reader = new DbClass().ExecuteReader(@"SELECT * FROM WCR_SendToStudentTask WHERE ID_bigint=@ID_bigint", dp))
             {
                 if (reader.Read())
                 {
@@ -102,7 +101,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             // transaction are cleared so they do not clash with @ID_bigint.
             sqlCmd.Parameters.Clear();
             SqlParameter[] dp = { DbClass.AddSqlParameter("@ID_bigint", ID_bigint, SqlDbType.BigInt) };
-            using (System.Data.Common.DbDataReader reader = new DAO.DbClass().ExecuteReader(@"SELECT * FROM WCR_SendToStudentTask WHERE ID_bigint=@ID_bigint", dp, sqlCmd))
+            using (System.Data.Common.DbDataReader reader = new DbClass().ExecuteReader(@"SELECT * FROM WCR_SendToStudentTask WHERE ID_bigint=@ID_bigint", dp, sqlCmd))
             {
                 if (reader.Read())
                 {
@@ -128,7 +127,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetUpdatePart(myWCR_SendToStudentTask, out dp, out sql))
                 return false;
 
-            new DAO.DbClass().ExecuteNoQuery(sql, dp);
+            new DbClass().ExecuteNoQuery(sql, dp);
             return true;
         }
         /// <summary>
@@ -146,7 +145,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetUpdatePart(myWCR_SendToStudentTask, out dp, out sql))
                 return false;
 
-            new DAO.DbClass().ExecuteNoQuery(sql, sqlCmd, dp);
+            new DbClass().ExecuteNoQuery(sql, sqlCmd, dp);
             return true;
         }
         /// <summary>
@@ -161,7 +160,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SendToStudentTask, out dp, out sql))
                 return false;
 
-            new DAO.DbClass().ExecuteNoQuery(sql, dp);
+            new DbClass().ExecuteNoQuery(sql, dp);
             return true;
         }
         /// <summary>
@@ -185,7 +184,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             // INSERT and not one made by a trigger or another session; it comes back as decimal,
             // hence Convert.ToInt64.
             sql += " SELECT SCOPE_IDENTITY()";
-            indent = Convert.ToInt64(new DAO.DbClass().ExecuteScalar(sql, dp));
+            indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp));
             return indent;
         }
         /// <summary>
@@ -200,7 +199,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SendToStudentTask, out dp, out sql))
                 return false;
 
-            new DAO.DbClass().ExecuteNoQuery(sql, sqlCmd, dp);
+            new DbClass().ExecuteNoQuery(sql, sqlCmd, dp);
             return true;
         }
         /// <summary>
@@ -221,7 +220,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             sql += " SELECT SCOPE_IDENTITY()";
             // This call passes sqlCmd after dp, whereas ExecuteNoQuery takes sqlCmd before dp;
             // keep each order as shown.
-            indent = Convert.ToInt64(new DAO.DbClass().ExecuteScalar(sql, dp, sqlCmd));
+            indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
             return indent;
         }
         /// <summary>
@@ -346,7 +345,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 throw new IxdarixException("无效编号{0}", ID_bigint.ToString());
 
             SqlParameter[] dp = { DbClass.AddSqlParameter("@ID_bigint", ID_bigint, SqlDbType.BigInt) };
-            new DAO.DbClass().ExecuteNoQuery(@"DELETE WCR_SendToStudentTask WHERE ID_bigint=@ID_bigint", dp);
+            new DbClass().ExecuteNoQuery(@"DELETE WCR_SendToStudentTask WHERE ID_bigint=@ID_bigint", dp);
             return true;
         }
         /// <summary>
@@ -360,7 +359,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 throw new IxdarixException("无效编号{0}", ID_bigint.ToString());
 
             SqlParameter[] dp = { DbClass.AddSqlParameter("@ID_bigint", ID_bigint, SqlDbType.BigInt) };
-            new DAO.DbClass().ExecuteNoQuery(@"DELETE WCR_SendToStudentTask WHERE ID_bigint=@ID_bigint", sqlCmd, dp);
+            new DbClass().ExecuteNoQuery(@"DELETE WCR_SendToStudentTask WHERE ID_bigint=@ID_bigint", sqlCmd, dp);
             return true;
         }
     }

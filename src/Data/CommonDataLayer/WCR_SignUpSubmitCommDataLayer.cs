@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using Ixdarix.WebBase.Components;
-using Ixdarix.WebBase.DAO;
 using System.Data.SqlClient;
 using System.Data;
 using System.Collections.Specialized;
@@ -55,7 +54,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 throw new IxdarixException("编号无效!{0}", ID_bigint.ToString());
 
             SqlParameter[] dp = { DbClass.AddSqlParameter("@ID_bigint", ID_bigint, SqlDbType.BigInt) };
-            using (System.Data.Common.DbDataReader reader = new DAO.DbClass().ExecuteReader(@"SELECT * FROM WCR_SignUpSubmit WHERE ID_bigint=@ID_bigint", dp))
+            using (System.Data.Common.DbDataReader reader = new DbClass().ExecuteReader(@"SELECT * FROM WCR_SignUpSubmit WHERE ID_bigint=@ID_bigint", dp))
             {
                 if (reader.Read())
                 {
@@ -77,7 +76,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             // statements do not collide.
             sqlCmd.Parameters.Clear();
             SqlParameter[] dp = { DbClass.AddSqlParameter("@ID_bigint", ID_bigint, SqlDbType.BigInt) };
-            using (System.Data.Common.DbDataReader reader = new DAO.DbClass().ExecuteReader(@"SELECT * FROM WCR_SignUpSubmit WHERE ID_bigint=@ID_bigint", dp, sqlCmd))
+            using (System.Data.Common.DbDataReader reader = new DbClass().ExecuteReader(@"SELECT * FROM WCR_SignUpSubmit WHERE ID_bigint=@ID_bigint", dp, sqlCmd))
             {
                 if (reader.Read())
                 {
@@ -101,7 +100,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetUpdatePart(myWCR_SignUpSubmit, out dp, out sql))
                 return false;
 
-            new DAO.DbClass().ExecuteNoQuery(sql, dp);
+            new DbClass().ExecuteNoQuery(sql, dp);
             return true;
         }
         /// <summary>
@@ -119,7 +118,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetUpdatePart(myWCR_SignUpSubmit, out dp, out sql))
                 return false;
 
-            new DAO.DbClass().ExecuteNoQuery(sql, sqlCmd, dp);
+            new DbClass().ExecuteNoQuery(sql, sqlCmd, dp);
             return true;
         }
         /// <summary>
@@ -134,7 +133,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SignUpSubmit, out dp, out sql))
                 return false;
 
-            new DAO.DbClass().ExecuteNoQuery(sql, dp);
+            new DbClass().ExecuteNoQuery(sql, dp);
             return true;
         }
         /// <summary>
@@ -157,7 +156,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             // Running SCOPE_IDENTITY() in the same batch returns this INSERT's identity; it comes
             // back as decimal, hence the conversion to Int64.
             sql += " SELECT SCOPE_IDENTITY()";
-            indent = Convert.ToInt64(new DAO.DbClass().ExecuteScalar(sql, dp));
+            indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp));
             return indent;
         }
         /// <summary>
@@ -172,7 +171,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SignUpSubmit, out dp, out sql))
                 return false;
 
-            new DAO.DbClass().ExecuteNoQuery(sql, sqlCmd, dp);
+            new DbClass().ExecuteNoQuery(sql, sqlCmd, dp);
             return true;
         }
         /// <summary>
@@ -191,7 +190,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
-            indent = Convert.ToInt64(new DAO.DbClass().ExecuteScalar(sql, dp, sqlCmd));
+            indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
             return indent;
         }
         /// <summary>
@@ -309,7 +308,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 throw new IxdarixException("无效编号{0}", ID_bigint.ToString());
 
             SqlParameter[] dp = { DbClass.AddSqlParameter("@ID_bigint", ID_bigint, SqlDbType.BigInt) };
-            new DAO.DbClass().ExecuteNoQuery(@"DELETE WCR_SignUpSubmit WHERE ID_bigint=@ID_bigint", dp);
+            new DbClass().ExecuteNoQuery(@"DELETE WCR_SignUpSubmit WHERE ID_bigint=@ID_bigint", dp);
             return true;
         }
         /// <summary>
@@ -323,7 +322,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 throw new IxdarixException("无效编号{0}", ID_bigint.ToString());
 
             SqlParameter[] dp = { DbClass.AddSqlParameter("@ID_bigint", ID_bigint, SqlDbType.BigInt) };
-            new DAO.DbClass().ExecuteNoQuery(@"DELETE WCR_SignUpSubmit WHERE ID_bigint=@ID_bigint", sqlCmd, dp);
+            new DbClass().ExecuteNoQuery(@"DELETE WCR_SignUpSubmit WHERE ID_bigint=@ID_bigint", sqlCmd, dp);
             return true;
         }
     }

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlClient;
-using Ixdarix.WebBase.CommonMethod;
 using Ixdarix.WebBase.Components;
 
 namespace Ixdarix.WebBase.Data.CommonDataLayer

@@ -1,5 +1,4 @@
 using Ixdarix.WebBase.Components;
-using Ixdarix.WebBase.Common;
 using System;
 using System.Collections.Generic;
 using System.Data;
