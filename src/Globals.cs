@@ -1,5 +1,4 @@
 using System;
-using System.Security.Cryptography;
 using System.Text;
 using System.Web.Security;
 
@@ -32,12 +31,10 @@ namespace Ixdarix.WebBase
                 byte[] data = MachineKey.Unprotect(Convert.FromBase64String(text), Purpose);
                 return data == null ? "" : Encoding.UTF8.GetString(data);
             }
-            catch (FormatException)
+            catch (Exception)
             {
-                return "";
-            }
-            catch (CryptographicException)
-            {
+                // Bad Base64 throws FormatException; a foreign cipher text throws
+                // CryptographicException on .NET and NullReferenceException under Mono.
                 return "";
             }
         }

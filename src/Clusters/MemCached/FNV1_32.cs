@@ -16,6 +16,7 @@ namespace Ixdarix.WebBase.Clusters.MemCached
         {
             // Sets the hash size to 32 bits, so the result is 4 bytes.
             this.HashSizeValue = 32;
+            Initialize();
         }
         public override void Initialize()
         {

@@ -16,6 +16,7 @@ namespace Ixdarix.WebBase.Clusters.MemCached
         public FNV1a_32()
         {
             this.HashSizeValue = 32;
+            Initialize();
         }
         public override void Initialize()
         {
