@@ -9,14 +9,34 @@ if ! command -v mono >/dev/null; then
 fi
 
 dotnet build tests/Ixdarix.WebBase.Tests -nologo -v q
+dotnet build stubs/SqlServer -nologo -v q
+
+# Services for the tests, stopped when this script ends.
+pids=()
+trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
+wait_port() {
+    for _ in $(seq 100); do
+        (echo >"/dev/tcp/127.0.0.1/$1") 2>/dev/null && return 0
+        sleep 0.2
+    done
+    echo "nothing listens on 127.0.0.1:$1" >&2
+    return 1
+}
+# The SQL Server stand-in; the tests apply src/Data/Schema.sql to it.
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll 14330 &
+pids+=($!)
+wait_port 14330
 
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
-set +e
-mono "$runner" tests/Ixdarix.WebBase.Tests/bin/Debug/net48/Ixdarix.WebBase.Tests.dll -noshadow | tee /tmp/xunit.$$.log
-status=${PIPESTATUS[0]}
-set -e
-# The runner's summary, as "N passed, N failed".
-sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' /tmp/xunit.$$.log |
-    awk '{ print $1 - $2 - $3 - $4 " passed, " $2 + $3 " failed, " $4 " skipped" }'
-rm -f /tmp/xunit.$$.log
+log=$(mktemp)
+status=0
+# Two processes: System.Web, once loaded, hides the test assembly's configuration from the data
+# layers, so the tests that load it run apart.
+for filter in "-notrait Process=SystemWeb" "-trait Process=SystemWeb"; do
+    mono "$runner" tests/Ixdarix.WebBase.Tests/bin/Debug/net48/Ixdarix.WebBase.Tests.dll -noshadow $filter | tee -a "$log" || status=1
+done
+# The runners' summaries, as "N passed, N failed".
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$log" |
+    awk '{ t += $1; e += $2; f += $3; s += $4 } END { print t - e - f - s " passed, " e + f " failed, " s " skipped" }'
+rm -f "$log"
 exit $status

@@ -6,6 +6,9 @@ using Xunit;
 
 namespace Ixdarix.WebBase.Tests
 {
+    // System.Web, once loaded, swaps Mono's configuration system for the web one, and the test
+    // assembly's connection strings are gone: test.sh runs these tests in a process of their own.
+    [Trait("Process", "SystemWeb")]
     public class ClusterConfigurationTests
     {
         private static string WriteConfig(string xml)

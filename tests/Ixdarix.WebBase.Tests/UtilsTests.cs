@@ -9,6 +9,7 @@ namespace Ixdarix.WebBase.Tests
     public class UtilsTests
     {
         [Fact]
+        [Trait("Process", "SystemWeb")]
         public void GlobalsRoundTripsAndRefusesForeignText()
         {
             string cipher = Globals.Encrypt("张三:42");

@@ -45,6 +45,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             myB_AnswerSheetTemplate.Xuehao_PortraitNum_int = reader["Xuehao_PortraitNum_int"] == DBNull.Value ? int.MinValue : Convert.ToInt32(reader["Xuehao_PortraitNum_int"]);
             myB_AnswerSheetTemplate.Xuehao_Width_int = reader["Xuehao_Width_int"] == DBNull.Value ? int.MinValue : Convert.ToInt32(reader["Xuehao_Width_int"]);
             myB_AnswerSheetTemplate.Xuehao_Height_int = reader["Xuehao_Height_int"] == DBNull.Value ? int.MinValue : Convert.ToInt32(reader["Xuehao_Height_int"]);
+            myB_AnswerSheetTemplate.ks_LeftMargin_int = reader["ks_LeftMargin_int"] == DBNull.Value ? int.MinValue : Convert.ToInt32(reader["ks_LeftMargin_int"]);
+            myB_AnswerSheetTemplate.ks_TopMargin_int = reader["ks_TopMargin_int"] == DBNull.Value ? int.MinValue : Convert.ToInt32(reader["ks_TopMargin_int"]);
+            myB_AnswerSheetTemplate.ks_Width_int = reader["ks_Width_int"] == DBNull.Value ? int.MinValue : Convert.ToInt32(reader["ks_Width_int"]);
+            myB_AnswerSheetTemplate.ks_height_int = reader["ks_height_int"] == DBNull.Value ? int.MinValue : Convert.ToInt32(reader["ks_height_int"]);
             myB_AnswerSheetTemplate.CreatedTime_datetime = reader["CreatedTime_datetime"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(reader["CreatedTime_datetime"]);
 
             return myB_AnswerSheetTemplate;
