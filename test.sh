@@ -3,9 +3,10 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
-if ! command -v mono >/dev/null; then
+packages=(mono-devel mariadb-server)
+if ! dpkg -s "${packages[@]}" >/dev/null 2>&1; then
     apt-get update -qq
-    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel >/dev/null
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${packages[@]}" >/dev/null
 fi
 
 dotnet build tests/Ixdarix.WebBase.Tests -nologo -v q
@@ -13,7 +14,8 @@ dotnet build stubs/SqlServer -nologo -v q
 
 # Services for the tests, stopped when this script ends.
 pids=()
-trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
+run=$(mktemp -d)
+trap 'kill "${pids[@]}" 2>/dev/null; wait; rm -rf "$run"' EXIT
 wait_port() {
     for _ in $(seq 100); do
         (echo >"/dev/tcp/127.0.0.1/$1") 2>/dev/null && return 0
@@ -26,6 +28,20 @@ wait_port() {
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll 14330 &
 pids+=($!)
 wait_port 14330
+
+# MariaDB on 127.0.0.1:13306, with root's password of MysqlDBHelper's connection string, the main
+# database from src/Data/Tenant.sql, and db.example, the main database's host, on this machine.
+mariadb-install-db --user=root --datadir="$run/mariadb" --auth-root-authentication-method=normal >/dev/null
+mariadbd --user=root --datadir="$run/mariadb" --port=13306 --bind-address=127.0.0.1 --skip-name-resolve --socket="$run/mariadb.sock" 2>"$run/mariadb.log" &
+pids+=($!)
+wait_port 13306
+mariadb --socket="$run/mariadb.sock" -uroot <<'SQL'
+CREATE USER IF NOT EXISTS 'root'@'127.0.0.1';
+ALTER USER 'root'@'127.0.0.1' IDENTIFIED BY '<password>';
+GRANT ALL ON *.* TO 'root'@'127.0.0.1' WITH GRANT OPTION;
+SQL
+mariadb --socket="$run/mariadb.sock" -uroot <src/Data/Tenant.sql
+grep -q '[[:space:]]db\.example$' /etc/hosts || echo '127.0.0.1 db.example' >>/etc/hosts
 
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 log=$(mktemp)
