@@ -3,31 +3,33 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
-packages=(mono-devel mariadb-server)
+packages=(mono-devel mariadb-server mono-fastcgi-server4 nginx-light memcached)
 if ! dpkg -s "${packages[@]}" >/dev/null 2>&1; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${packages[@]}" >/dev/null
 fi
 
 dotnet build tests/Ixdarix.WebBase.Tests -nologo -v q
-dotnet build stubs/SqlServer -nologo -v q
 
 # Services for the tests, stopped when this script ends.
 pids=()
 run=$(mktemp -d)
 trap 'kill "${pids[@]}" 2>/dev/null; wait; rm -rf "$run"' EXIT
 wait_port() {
-    for _ in $(seq 100); do
+    for _ in $(seq 600); do
         (echo >"/dev/tcp/127.0.0.1/$1") 2>/dev/null && return 0
         sleep 0.2
     done
     echo "nothing listens on 127.0.0.1:$1" >&2
     return 1
 }
-# The SQL Server stand-in; the tests apply src/Data/Schema.sql to it.
-dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll 14330 &
+# The example site, as the README starts it, with memcached and the SQL Server stand-in; the
+# tests apply src/Data/Schema.sql to the stand-in.
+bash example/start.sh &
 pids+=($!)
-wait_port 14330
+for port in 14330 11211 8080; do
+    wait_port $port
+done
 
 # MariaDB on 127.0.0.1:13306, with root's password of MysqlDBHelper's connection string, the main
 # database from src/Data/Tenant.sql, and db.example, the main database's host, on this machine.
