@@ -35,21 +35,22 @@ namespace Ixdarix.WebBase.Tests
             Assert.Null(layer.GetById(id));
         }
 
-        private static object ValueFor(PropertyInfo property)
+        private static object ValueFor(PropertyInfo property, int round = 0)
         {
             Type type = property.PropertyType;
-            if (type == typeof(long)) return 1000L + property.Name.Length;
-            if (type == typeof(int)) return 100 + property.Name.Length;
-            if (type == typeof(double)) return 2.5 + property.Name.Length;
-            if (type == typeof(bool)) return true;
-            if (type == typeof(DateTime)) return When.AddMinutes(property.Name.Length);
-            if (type == typeof(string)) return "值 " + property.Name;
+            if (type == typeof(long)) return 1000L + round + property.Name.Length;
+            if (type == typeof(int)) return 100 + round + property.Name.Length;
+            if (type == typeof(double)) return 2.5 + round + property.Name.Length;
+            if (type == typeof(bool)) return round == 0;
+            if (type == typeof(DateTime)) return When.AddMinutes(round + property.Name.Length);
+            if (type == typeof(string)) return "值 " + round + property.Name;
             return null;
         }
 
         /// <summary>
-        /// Every layer, with every property of its entity set: a table or column that the schema
-        /// misses or mistypes, or a layer that reads or writes the wrong one, shows here.
+        /// Every layer, with every property of its entity set, then updated: a table or column
+        /// that the schema misses or mistypes, or a layer that reads or writes the wrong one,
+        /// shows here.
         /// </summary>
         [Fact]
         public void EveryLayerWritesAndReadsBackEveryColumn()
@@ -79,17 +80,30 @@ namespace Ixdarix.WebBase.Tests
                     object[] args = { entity, 0L };
                     layerType.GetMethod("Insert", new[] { entityType, typeof(long).MakeByRefType() }).Invoke(layer, args);
                     long id = (long)args[1];
-                    object read = getById.Invoke(layer, new object[] { id });
-                    if (read == null)
+                    for (int round = 0; round < 2; round++)
                     {
-                        faults.Add(layerType.Name + ": row " + id + " not read back");
-                        continue;
-                    }
-                    foreach (PropertyInfo property in properties)
-                    {
-                        if (!Equals(ValueFor(property), property.GetValue(read)))
+                        if (round == 1)
                         {
-                            faults.Add(layerType.Name + "." + property.Name + ": " + property.GetValue(read));
+                            entity = (ExtendedAttribute)Activator.CreateInstance(entityType);
+                            entityType.GetProperty("ID_bigint").SetValue(entity, id);
+                            foreach (PropertyInfo property in properties)
+                            {
+                                property.SetValue(entity, ValueFor(property, round));
+                            }
+                            layerType.GetMethod("Update", new[] { entityType }).Invoke(layer, new object[] { entity });
+                        }
+                        object read = getById.Invoke(layer, new object[] { id });
+                        if (read == null)
+                        {
+                            faults.Add(layerType.Name + ": row " + id + " not read back");
+                            break;
+                        }
+                        foreach (PropertyInfo property in properties)
+                        {
+                            if (!Equals(ValueFor(property, round), property.GetValue(read)))
+                            {
+                                faults.Add(layerType.Name + "." + property.Name + ": " + property.GetValue(read));
+                            }
                         }
                     }
                     layerType.GetMethod("DeleteByID", new[] { typeof(long) }).Invoke(layer, new object[] { id });

@@ -41,13 +41,13 @@ namespace Ixdarix.WebBase.Tests
             var cookies = new CookieContainer();
             string setCookie;
 
-            string page = Get("/default.aspx?signin=%E5%BC%A0%E4%B8%89&id=4242", cookies, out setCookie);
+            string page = Get("/default.aspx?signin=%E5%BC%A0%E4%B8%89&id=987654321", cookies, out setCookie);
             Assert.Contains("UserName=", setCookie);
-            Assert.DoesNotContain("4242", setCookie);
+            Assert.DoesNotContain("987654321", setCookie);
             Assert.Contains("UserID=0", page);
 
             page = Get("/default.aspx", cookies, out setCookie);
-            Assert.Contains("UserID=4242", page);
+            Assert.Contains("UserID=987654321", page);
             Assert.Contains("UserName=张三", page);
             Assert.Contains("TeacherPhoto=http://student.portal.example/mb/img/touxiang.jpg", page);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Text;
 using Ixdarix.WebBase.Utils;
 using Xunit;
 
@@ -14,7 +15,7 @@ namespace Ixdarix.WebBase.Tests
         {
             string cipher = Globals.Encrypt("张三:42");
 
-            Assert.DoesNotContain("42", cipher);
+            Assert.DoesNotContain("张三:42", Encoding.UTF8.GetString(Convert.FromBase64String(cipher)));
             Assert.Equal("张三:42", Globals.Decrypt(cipher));
             Assert.Equal("", Globals.Decrypt("not a cipher"));
             Assert.Equal("", Globals.Decrypt(Convert.ToBase64String(new byte[40])));
