@@ -21,6 +21,12 @@
             SafeCookie.SetCookie("UserName", Request.QueryString["signin"]);
             SafeCookie.SetCookie("UserID", Request.QueryString["id"]);
         }
+        // default.aspx?signout=1 deletes them.
+        if (Request.QueryString["signout"] != null)
+        {
+            SafeCookie.DelCookie("UserName");
+            SafeCookie.DelCookie("UserID");
+        }
         // default.aspx?school=ID[&cluster=N] sets, then reads, the school's cluster id.
         if (Request.QueryString["school"] != null)
         {

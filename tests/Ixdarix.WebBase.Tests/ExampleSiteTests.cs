@@ -50,6 +50,23 @@ namespace Ixdarix.WebBase.Tests
             Assert.Contains("UserID=987654321", page);
             Assert.Contains("UserName=张三", page);
             Assert.Contains("TeacherPhoto=http://student.portal.example/mb/img/touxiang.jpg", page);
+
+            Get("/default.aspx?signout=1", cookies, out setCookie);
+            Assert.Contains("UserID=0", Get("/default.aspx", cookies, out setCookie));
+        }
+
+        [Fact]
+        public void ACookieThatIsNotEncryptedIsNotTrusted()
+        {
+            var cookies = new CookieContainer();
+            cookies.Add(new Cookie("UserID", "1", "/", "127.0.0.1"));
+            cookies.Add(new Cookie("UserName", "admin", "/", "127.0.0.1"));
+            string setCookie;
+
+            string page = Get("/default.aspx", cookies, out setCookie);
+
+            Assert.Contains("UserID=0", page);
+            Assert.Contains("UserName=<", page);
         }
 
         [Fact]
