@@ -46,7 +46,7 @@ mariadb --socket="$run/mariadb.sock" -uroot <src/Data/Tenant.sql
 grep -q '[[:space:]]db\.example$' /etc/hosts || echo '127.0.0.1 db.example' >>/etc/hosts
 
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
-log=$(mktemp)
+log="$run/xunit.log"
 status=0
 # Two processes: System.Web, once loaded, hides the test assembly's configuration from the data
 # layers, so the tests that load it run apart.
@@ -56,5 +56,4 @@ done
 # The runners' summaries, as "N passed, N failed".
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$log" |
     awk '{ t += $1; e += $2; f += $3; s += $4 } END { print t - e - f - s " passed, " e + f " failed, " s " skipped" }'
-rm -f "$log"
 exit $status

@@ -21,7 +21,7 @@ namespace SqlServerStandIn
     {
         public const byte SqlBatch = 0x01, Rpc = 0x03, Reply = 0x04, Attention = 0x06,
             TransactionManager = 0x0E, Login7 = 0x10, PreLogin = 0x12;
-        private const int PacketSize = 4096;
+        public const int PacketSize = 4096;
         private readonly NetworkStream stream;
 
         public TdsStream(NetworkStream stream)
@@ -115,7 +115,8 @@ namespace SqlServerStandIn
         public const byte Done = 0xFD, DoneProc = 0xFE, DoneInProc = 0xFF;
         // Latin1_General_CI_AS.
         private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
-        private static readonly DateTime Epoch = new DateTime(1900, 1, 1);
+        // Day 0 of DATETIME.
+        public static readonly DateTime Epoch = new DateTime(1900, 1, 1);
         private readonly MemoryStream buffer = new MemoryStream();
         private readonly BinaryWriter w;
 
@@ -153,7 +154,8 @@ namespace SqlServerStandIn
         {
             EnvChange(1, Encoding.Unicode.GetBytes(database), Encoding.Unicode.GetBytes("master"), 2);
             EnvChange(7, Collation, new byte[0]);
-            EnvChange(4, Encoding.Unicode.GetBytes("4096"), Encoding.Unicode.GetBytes("4096"), 2);
+            byte[] packetSize = Encoding.Unicode.GetBytes(TdsStream.PacketSize.ToString());
+            EnvChange(4, packetSize, packetSize, 2);
             byte[] name = Encoding.Unicode.GetBytes("SQL Server stand-in");
             w.Write((byte)0xAD);
             w.Write((ushort)(1 + 4 + 1 + name.Length + 4));
@@ -304,7 +306,7 @@ namespace SqlServerStandIn
     /// <summary>Reads the parts of a request payload, little-endian.</summary>
     public sealed class TdsReader
     {
-        private static readonly DateTime Epoch = new DateTime(1900, 1, 1);
+        private static readonly DateTime Epoch = TokenWriter.Epoch;
         private readonly BinaryReader r;
 
         public TdsReader(byte[] payload)

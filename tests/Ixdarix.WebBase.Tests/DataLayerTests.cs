@@ -65,31 +65,31 @@ namespace Ixdarix.WebBase.Tests
                     object layer = Activator.CreateInstance(layerType);
                     MethodInfo getById = layerType.GetMethod("GetById", new[] { typeof(long) });
                     Type entityType = getById.ReturnType;
-                    var entity = (ExtendedAttribute)Activator.CreateInstance(entityType);
                     var properties = entityType.GetProperties().Where(p => p.CanRead && p.CanWrite && p.Name != "ID_bigint" && ValueFor(p) != null).ToList();
                     if (properties.Count == 0)
                     {
                         // An entity with no column beside its id has nothing to insert.
                         continue;
                     }
-                    foreach (PropertyInfo property in properties)
+                    Func<int, ExtendedAttribute> filled = round =>
                     {
-                        property.SetValue(entity, ValueFor(property));
-                    }
+                        var entity = (ExtendedAttribute)Activator.CreateInstance(entityType);
+                        foreach (PropertyInfo property in properties)
+                        {
+                            property.SetValue(entity, ValueFor(property, round));
+                        }
+                        return entity;
+                    };
 
-                    object[] args = { entity, 0L };
+                    object[] args = { filled(0), 0L };
                     layerType.GetMethod("Insert", new[] { entityType, typeof(long).MakeByRefType() }).Invoke(layer, args);
                     long id = (long)args[1];
                     for (int round = 0; round < 2; round++)
                     {
                         if (round == 1)
                         {
-                            entity = (ExtendedAttribute)Activator.CreateInstance(entityType);
+                            ExtendedAttribute entity = filled(round);
                             entityType.GetProperty("ID_bigint").SetValue(entity, id);
-                            foreach (PropertyInfo property in properties)
-                            {
-                                property.SetValue(entity, ValueFor(property, round));
-                            }
                             layerType.GetMethod("Update", new[] { entityType }).Invoke(layer, new object[] { entity });
                         }
                         object read = getById.Invoke(layer, new object[] { id });

@@ -17,7 +17,7 @@ namespace Ixdarix.WebBase.Clusters.MemCached
         /// </summary>
         public static object Get(string key)
         {
-            return Send(key, "get " + key + "\r\n", reader =>
+            return Send(key, "get " + key + "\r\n", null, reader =>
             {
                 string line = ReadLine(reader);
                 if (line == "END")
@@ -65,11 +65,6 @@ namespace Ixdarix.WebBase.Clusters.MemCached
             return servers[(int)(BitConverter.ToUInt32(hash, 0) % (uint)servers.Count)];
         }
 
-        private static object Send(string key, string command, Func<BinaryReader, object> read)
-        {
-            return Send(key, command, null, read);
-        }
-
         private static object Send(string key, string command, byte[] data, Func<BinaryReader, object> read)
         {
             Server server = GetServer(key);
@@ -88,11 +83,7 @@ namespace Ixdarix.WebBase.Clusters.MemCached
                     return read(new BinaryReader(stream));
                 }
             }
-            catch (SocketException e)
-            {
-                throw new MemcachedClientException("memcached " + server.Host + ":" + server.Port + " can't be reached.", e);
-            }
-            catch (IOException e)
+            catch (Exception e) when (e is SocketException || e is IOException)
             {
                 throw new MemcachedClientException("memcached " + server.Host + ":" + server.Port + " can't be reached.", e);
             }
