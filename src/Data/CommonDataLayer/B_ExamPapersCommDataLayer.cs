@@ -228,8 +228,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 
 			// Trims the trailing comma the loop leaves on both lists.
-			sql1 = sql1.Substring(0, sql1.LastIndexOf(","));
-			sql2 = sql2.Substring(0, sql2.LastIndexOf(","));
+			sql1 = sql1.TrimEnd(',');
+			sql2 = sql2.TrimEnd(',');
 			if (dpList.Count > 0)
 			{
 				dp = new SqlParameter[dpList.Count];
