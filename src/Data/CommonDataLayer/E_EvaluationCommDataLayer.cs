@@ -254,8 +254,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 
 			// Trims the trailing comma. "EvaluationName_nvarchar," becomes
 			// "EvaluationName_nvarchar".
-			fieldNames = fieldNames.Substring(0, fieldNames.LastIndexOf(","));
-			fieldTags = fieldTags.Substring(0, fieldTags.LastIndexOf(","));
+			fieldNames = fieldNames.TrimEnd(',');
+			fieldTags = fieldTags.TrimEnd(',');
 			
 			if(list.Count > 0) {
 				dp = new SqlParameter[list.Count];
