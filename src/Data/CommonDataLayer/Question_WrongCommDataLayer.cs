@@ -179,6 +179,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer{
                         break;
                 }
             }
+            if (param.Count == 0) {
+                return false;
+            }
             // Cuts off the last trailing comma. For example, "QuestionID_bigint,UserID_bigint,"
             // becomes "QuestionID_bigint,UserID_bigint".
             strKey = strKey.Substring(0, strKey.LastIndexOf(","));
