@@ -203,6 +203,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 sqlFields += pk[0] + ",";
                 sqlParams += "@" + pk[0] + ",";
             }
+            if (dpList.Count == 0)
+                return false;
             // Strips the trailing comma from each list. For example, "Title_nvarchar,Rank_int,"
             // becomes "Title_nvarchar,Rank_int".
             sqlFields = sqlFields.Substring(0, sqlFields.LastIndexOf(","));
