@@ -241,8 +241,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 
             }
             // Removes the comma left after the last column and after the last parameter name.
-            sqlFiled= sqlFiled.Substring(0, sqlFiled.LastIndexOf(","));
-            sqlValue = sqlValue.Substring(0, sqlValue.LastIndexOf(","));
+            sqlFiled= sqlFiled.TrimEnd(',');
+            sqlValue = sqlValue.TrimEnd(',');
             if (listdp.Count > 0)
             {
                 
