@@ -272,8 +272,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			// "TaskType_nvarchar:NVarChar" the result is INSERT INTO
 			// WB_TaskMain(TeacherName_nvarchar,TaskType_nvarchar)
 			// VALUES(@TeacherName_nvarchar,@TaskType_nvarchar).
-			fieldList = fieldList.Substring(0,fieldList.LastIndexOf(","));
-			paraList = paraList.Substring(0,paraList.LastIndexOf(","));
+			fieldList = fieldList.TrimEnd(',');
+			paraList = paraList.TrimEnd(',');
 
 			// With no settable field there is nothing to insert, and dp stays null.
 			if(sqlParas.Count > 0) 
