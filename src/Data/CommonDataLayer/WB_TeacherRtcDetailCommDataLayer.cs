@@ -213,8 +213,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
             // Strips the final comma from both lists, so "A,B," becomes "A,B".
-            attris = attris.Substring(0, attris.LastIndexOf(","));
-            atrival = atrival.Substring(0, atrival.LastIndexOf(","));
+            attris = attris.TrimEnd(',');
+            atrival = atrival.TrimEnd(',');
             if (lstDp.Count > 0)
             {
                 dp = new SqlParameter[lstDp.Count];
