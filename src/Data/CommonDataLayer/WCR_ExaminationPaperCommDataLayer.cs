@@ -182,6 +182,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_ExaminationPaper, out sqlParams, out commandText))
 			{
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY returns the identity created in this batch's scope, so inserts made
 			// by triggers do not affect it. SQL Server returns it as numeric, so it is converted
@@ -221,6 +222,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_ExaminationPaper, out sqlParams, out commandText))
 			{
 				indent = 0;
+				return indent;
 			}
 			// Runs in the same batch on the caller's command, so the new number belongs to this
 			// insert even inside a transaction.
@@ -266,6 +268,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 					strColumn += strArray[0] + ',';
 					strValue += "@" + strArray[0] + ',';
 				}
+			}
+			if (p.Count == 0)
+			{
+				return false;
 			}
 			strColumn = strColumn.Substring(0, strColumn.LastIndexOf(","));
 			strValue = strValue.Substring(0, strValue.LastIndexOf(","));
