@@ -208,6 +208,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 					values = values + "@" + para[0] + ",";
 				}
 			}
+			if (parameters.Count == 0)
+				return false;
 			//去掉最后的","号
 			fields = fields.Substring(0, fields.LastIndexOf(","));
 			values = values.Substring(0, values.LastIndexOf(","));
