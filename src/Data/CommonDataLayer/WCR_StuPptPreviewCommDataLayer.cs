@@ -295,8 +295,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // This removes the final comma from both lists, for example
             // "TaskID_bigint,IsBottom_bit," → "TaskID_bigint,IsBottom_bit".
-            sb = sb.Substring(0, sb.LastIndexOf(","));
-            sbp = sbp.Substring(0, sbp.LastIndexOf(","));
+            sb = sb.TrimEnd(',');
+            sbp = sbp.TrimEnd(',');
             if (paramsList.Count > 0)
             {
                 dp = new SqlParameter[paramsList.Count];
