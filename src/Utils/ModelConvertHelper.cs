@@ -30,7 +30,7 @@ namespace Ixdarix.WebBase.Utils
                         if (!pi.CanWrite) continue;
                         object value = null;
 
-                        if (dr[tempName].GetType().ToString() == "System.Decimal")
+                        if (dr[tempName].GetType().ToString() == "System.Decimal" && pi.PropertyType != typeof(decimal) && pi.PropertyType != typeof(decimal?))
                             value = Convert.ToDouble(dr[tempName]);
                         else
                             value = dr[tempName];
