@@ -55,7 +55,7 @@ namespace Ixdarix.WebBase.Utils
             }
             else
             {
-                Context.Server.Execute(url);//最后一句地址重写跳转
+                Context.Response.StatusCode = 404;//未匹配的地址返回404
             }
 
         }
