@@ -171,6 +171,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_AdministrativeClass, out parms, out strSql))
             {
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY() goes in the same batch so it returns the identity made by this
@@ -206,6 +207,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_AdministrativeClass, out parms, out strSql))
             {
                 indent = 0;
+                return indent;
             }
 
             strSql += " SELECT SCOPE_IDENTITY()";
@@ -243,8 +245,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // This drops the trailing comma. For example, "SchoolID_bigint,Grade_int," becomes
             // "SchoolID_bigint,Grade_int".
-            tfields = tfields.Substring(0, tfields.LastIndexOf(","));
-            tvalues = tvalues.Substring(0, tvalues.LastIndexOf(","));
+            tfields = tfields.TrimEnd(',');
+            tvalues = tvalues.TrimEnd(',');
 
             if (parms.Count > 0)
             {

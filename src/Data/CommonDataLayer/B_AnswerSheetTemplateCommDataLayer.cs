@@ -179,6 +179,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_AnswerSheetTemplate, out parms, out strSql))
             {
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY() runs in the same batch, so it gives the identity from this INSERT
@@ -212,6 +213,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_AnswerSheetTemplate, out parms, out strSql))
             {
                 indent = 0;
+                return indent;
             }
 
             strSql += " SELECT SCOPE_IDENTITY()";
@@ -248,8 +250,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Trailing separators are removed. For example, "a,b," becomes "a,b", and "@a,@b,"
             // becomes "@a,@b".
-            tfields = tfields.Substring(0, tfields.LastIndexOf(","));
-            tvalues = tvalues.Substring(0, tvalues.LastIndexOf(","));
+            tfields = tfields.TrimEnd(',');
+            tvalues = tvalues.TrimEnd(',');
 
             if (parms.Count > 0)
             {

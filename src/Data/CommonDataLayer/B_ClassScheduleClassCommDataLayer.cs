@@ -172,6 +172,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!(this.GetInsertPart(myB_ClassScheduleClass, out dp, out sql)))
             {
                 indent = 0;
+                return indent;
             }
             // Run in the same batch, SCOPE_IDENTITY returns the identity created by this INSERT in
             // its own scope, not one created by a trigger.
@@ -204,6 +205,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!(this.GetInsertPart(myB_ClassScheduleClass, out dp, out sql)))
             {
                 indent = 0;
+                return indent;
             }
             sql = sql + " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -243,10 +245,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
             // Drops the trailing comma, e.g. "ClassID_bigint,ClassName_nvarchar," becomes
-            // "ClassID_bigint,ClassName_nvarchar". If every pair was the key, LastIndexOf returns
-            // -1 and Substring throws ArgumentOutOfRangeException.
-            s1 = s1.Substring(0, s1.LastIndexOf(","));
-            s2 = s2.Substring(0, s2.LastIndexOf(","));
+            // "ClassID_bigint,ClassName_nvarchar".
+            s1 = s1.TrimEnd(',');
+            s2 = s2.TrimEnd(',');
             if (list.Count > 0)
             {
                 dp = new SqlParameter[list.Count];

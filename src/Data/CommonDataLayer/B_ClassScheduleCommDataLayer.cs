@@ -173,6 +173,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!(this.GetInsertPart(myB_ClassSchedule, out dp, out sql)))
             {
                 indent = 0;
+                return indent;
             }
             // In the same batch, SCOPE_IDENTITY yields the identity from this INSERT's own scope,
             // unaffected by triggers.
@@ -205,6 +206,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!(this.GetInsertPart(myB_ClassSchedule, out dp, out sql)))
             {
                 indent = 0;
+                return indent;
             }
             sql = sql + " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -244,10 +246,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
             // Strips the final comma: "Name_nvarchar,EndTime_datetime," becomes
-            // "Name_nvarchar,EndTime_datetime". When only the key was present, LastIndexOf gives
-            // -1 and Substring throws ArgumentOutOfRangeException.
-            s1 = s1.Substring(0, s1.LastIndexOf(","));
-            s2 = s2.Substring(0, s2.LastIndexOf(","));
+            // "Name_nvarchar,EndTime_datetime".
+            s1 = s1.TrimEnd(',');
+            s2 = s2.TrimEnd(',');
             if (list.Count > 0)
             {
                 dp = new SqlParameter[list.Count];

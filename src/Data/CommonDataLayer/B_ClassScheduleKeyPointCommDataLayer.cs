@@ -166,6 +166,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
             SqlParameter[] parameters = null;
             if (!GetInsertPart(myB_ClassScheduleKeyPoint, out parameters, out sql)) {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY returns the identity made by this batch's INSERT, not one made by a
             // trigger on another table. It comes back as a decimal, so it is converted to long.
@@ -203,6 +204,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
             SqlParameter[] parameters = null;
             if (!GetInsertPart(myB_ClassScheduleKeyPoint, out parameters, out sql)) {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             // Same batch as above, but run on the caller's command, so the new id is visible
@@ -247,8 +249,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
             // This trimming expects at least one non-id key. For example,
             // "KeyPointID_bigint,KeyPointName_nvarchar," becomes
             // "KeyPointID_bigint,KeyPointName_nvarchar".
-            fields = fields.Substring(0, fields.LastIndexOf(","));
-            values = values.Substring(0, values.LastIndexOf(","));
+            fields = fields.TrimEnd(',');
+            values = values.TrimEnd(',');
 
             if (objParams.Count > 0) {
                 dp = new SqlParameter[objParams.Count];

@@ -166,6 +166,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
             SqlParameter[] parameters = null;
             if (!GetInsertPart(myB_DayExerciseScheduleClass, out parameters, out sql)) {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY gives the identity created by this batch's INSERT, ignoring
             // identities made by triggers. Its decimal result is converted to long.
@@ -203,6 +204,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
             SqlParameter[] parameters = null;
             if (!GetInsertPart(myB_DayExerciseScheduleClass, out parameters, out sql)) {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             // Runs the same INSERT plus SCOPE_IDENTITY batch on the caller's command, so the id
@@ -246,8 +248,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 
             // This trimming expects at least one non-id key. For example,
             // "ClassID_bigint,ClassName_nvarchar," becomes "ClassID_bigint,ClassName_nvarchar".
-            fields = fields.Substring(0, fields.LastIndexOf(","));
-            values = values.Substring(0, values.LastIndexOf(","));
+            fields = fields.TrimEnd(',');
+            values = values.TrimEnd(',');
 
             if (objParams.Count > 0) {
                 dp = new SqlParameter[objParams.Count];

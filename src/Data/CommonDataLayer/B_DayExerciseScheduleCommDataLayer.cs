@@ -57,8 +57,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Drops the trailing comma, so "Name_nvarchar,SubjectID_bigint," becomes
             // "Name_nvarchar,SubjectID_bigint".
-            fieldStr = fieldStr.Substring(0, fieldStr.LastIndexOf(","));
-            sqlParmStr = sqlParmStr.Substring(0, sqlParmStr.LastIndexOf(","));
+            fieldStr = fieldStr.TrimEnd(',');
+            sqlParmStr = sqlParmStr.TrimEnd(',');
             if (lstDp.Count > 0)
             {
                 dp = new SqlParameter[lstDp.Count];
@@ -251,6 +251,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if(!GetInsertPart(myB_DayExerciseSchedule, out dps, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY runs in the same batch as the INSERT, so it returns the id created by
             // this statement and not by a trigger or another session.
@@ -279,6 +280,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if(!GetInsertPart(myB_DayExerciseSchedule, out dps, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql = sql + " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dps, sqlCmd));

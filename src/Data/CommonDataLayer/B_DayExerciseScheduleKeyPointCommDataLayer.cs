@@ -57,8 +57,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Drops the trailing comma from the column and parameter lists so they can go straight
             // into INSERT ... VALUES.
-            fieldStr = fieldStr.Substring(0, fieldStr.LastIndexOf(","));
-            sqlParmStr = sqlParmStr.Substring(0, sqlParmStr.LastIndexOf(","));
+            fieldStr = fieldStr.TrimEnd(',');
+            sqlParmStr = sqlParmStr.TrimEnd(',');
             if (lstDp.Count > 0)
             {
                 dp = new SqlParameter[lstDp.Count];
@@ -247,6 +247,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if(!GetInsertPart(myB_DayExerciseScheduleKeyPoint, out dps, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // Keeps the INSERT and SCOPE_IDENTITY in one batch, so the id read back is the one
             // this insert created.
@@ -275,6 +276,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if(!GetInsertPart(myB_DayExerciseScheduleKeyPoint, out dps, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // Runs on the caller's command, so the insert and the id read back share its
             // connection and transaction.

@@ -179,6 +179,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (false == GetInsertPart(myB_ExamExerciseCheckTeacher, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY is appended to the same batch, so it reports the identity created by
             // this INSERT and not one made by a trigger or another session. SQL Server returns it
@@ -212,6 +213,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (false == GetInsertPart(myB_ExamExerciseCheckTeacher, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -255,9 +257,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             // Removes the trailing comma. For example, "ExerciseID_bigint,TeacherID_bigint,"
             // becomes "ExerciseID_bigint,TeacherID_bigint", and the values list is trimmed the
             // same way.
-            sql1 = sql1.Substring(0, sql1.LastIndexOf(","));
+            sql1 = sql1.TrimEnd(',');
 
-            sql2 = sql2.Substring(0, sql2.LastIndexOf(","));
+            sql2 = sql2.TrimEnd(',');
 
             if (spList.Count > 0)
             {

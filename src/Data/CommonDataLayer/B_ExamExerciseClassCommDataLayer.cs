@@ -163,6 +163,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (false == GetInsertPart(myB_ExamExerciseClass, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY in the same batch gives this INSERT's own identity value.
             sql += " SELECT SCOPE_IDENTITY()";
@@ -190,6 +191,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (false == GetInsertPart(myB_ExamExerciseClass, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -230,9 +232,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
             // Drops the trailing comma from both the column list and the values list.
-            sql1 = sql1.Substring(0, sql1.LastIndexOf(","));
+            sql1 = sql1.TrimEnd(',');
 
-            sql2 = sql2.Substring(0, sql2.LastIndexOf(","));
+            sql2 = sql2.TrimEnd(',');
 
             if (spList.Count > 0)
             {

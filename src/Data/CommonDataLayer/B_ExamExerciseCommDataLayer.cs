@@ -175,6 +175,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myB_ExamExercise, out objParameters, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY returns the identity generated in the same batch and scope, so the
 			// value is not confused with ids made by triggers or other sessions.
@@ -219,6 +220,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myB_ExamExercise, out objParameters, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 			indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, objParameters, sqlCmd));
@@ -263,8 +265,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			
 			
 			// Strips the trailing comma, e.g. "A,B," becomes "A,B".
-			sqlFieldPart = sqlFieldPart.Substring(0, sqlFieldPart.LastIndexOf(","));
-			sqlValuesPart = sqlValuesPart.Substring(0, sqlValuesPart.LastIndexOf(","));
+			sqlFieldPart = sqlFieldPart.TrimEnd(',');
+			sqlValuesPart = sqlValuesPart.TrimEnd(',');
 			if (al.Count > 0)
 			{
 				dp = new SqlParameter[al.Count];

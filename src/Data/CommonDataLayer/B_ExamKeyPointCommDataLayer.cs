@@ -169,6 +169,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myB_ExamKeyPoint, out objParameters, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// Appended to the insert batch so the same call returns the identity created in this
 			// scope.
@@ -213,6 +214,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myB_ExamKeyPoint, out objParameters, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 			indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, objParameters, sqlCmd));
@@ -257,8 +259,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			
 			
 			// Drops the final comma, e.g. "A,B," becomes "A,B".
-			sqlFieldPart = sqlFieldPart.Substring(0, sqlFieldPart.LastIndexOf(","));
-			sqlValuesPart = sqlValuesPart.Substring(0, sqlValuesPart.LastIndexOf(","));
+			sqlFieldPart = sqlFieldPart.TrimEnd(',');
+			sqlValuesPart = sqlValuesPart.TrimEnd(',');
 			if (al.Count > 0)
 			{
 				dp = new SqlParameter[al.Count];

@@ -167,6 +167,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_ExamPaperItems, out SqlParameter[] dp, out string sql))
 			{
 				indent = 0;
+				return indent;
             }
 			// This is sent in the same batch as the INSERT, so SCOPE_IDENTITY reads the identity
 			// made in this scope, not one made by a trigger or another session.
@@ -199,6 +200,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_ExamPaperItems, out SqlParameter[] dp, out string sql))
 			{
 				indent = 0;
+				return indent;
             }
 			sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -229,8 +231,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 
 			// Drops the trailing comma left by the loop.
-			sql1 = sql1.Substring(0, sql1.LastIndexOf(","));
-			sql2 = sql2.Substring(0, sql2.LastIndexOf(","));
+			sql1 = sql1.TrimEnd(',');
+			sql2 = sql2.TrimEnd(',');
 			if (dpList.Count > 0)
 			{
 				dp = new SqlParameter[dpList.Count];

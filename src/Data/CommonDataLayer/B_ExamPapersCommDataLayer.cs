@@ -167,6 +167,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_ExamPapers, out SqlParameter[] dp, out string sql))
 			{
 				indent = 0;
+				return indent;
             }
 			// Sent in the same batch as the INSERT, so SCOPE_IDENTITY returns the identity created
 			// by this statement and not one from a trigger or another session.
@@ -199,6 +200,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_ExamPapers, out SqlParameter[] dp, out string sql))
 			{
 				indent = 0;
+				return indent;
             }
 			sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));

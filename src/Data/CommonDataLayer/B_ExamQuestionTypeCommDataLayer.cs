@@ -164,10 +164,11 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string strSql = null;
             SqlParameter[] dp = null;
 
-            // The false result is not acted on: indent is set to 0 and then overwritten below, so
-            // the scalar query still runs.
             if (!GetInsertPart(myB_ExamQuestionType, out dp, out strSql))
+            {
                 indent = 0;
+                return indent;
+            }
 
 			// Appended in the same batch so SCOPE_IDENTITY returns the identity created by this
 			// INSERT, not one made by a trigger or another session.
@@ -211,7 +212,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             SqlParameter[] dp = null;
 
             if (!GetInsertPart(myB_ExamQuestionType, out dp, out strSql))
+            {
                 indent = 0;
+                return indent;
+            }
 
 			strSql += " SELECT SCOPE_IDENTITY()";
 
@@ -259,10 +263,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
 
-            // Strips the trailing comma. If no column besides the id was collected, LastIndexOf
-            // returns -1 and Substring throws before the empty check below.
-            strFields = strFields.Substring(0, strFields.LastIndexOf(","));
-            strFieldValue = (strFieldValue).Substring(0, strFieldValue.LastIndexOf(","));
+            // Strips the trailing comma.
+            strFields = strFields.TrimEnd(',');
+            strFieldValue = strFieldValue.TrimEnd(',');
 
             if (prms.Count > 0)
             {

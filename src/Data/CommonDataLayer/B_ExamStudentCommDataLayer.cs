@@ -178,10 +178,11 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string strSql = null;
             SqlParameter[] dp = null;
 
-            // A false result is ignored here; the statement still gets SCOPE_IDENTITY appended and
-            // is executed.
             if (!GetInsertPart(myB_ExamStudent, out dp, out strSql))
+            {
                 indent = 0;
+                return indent;
+            }
 
 			// Runs in the same batch as the INSERT, so the id belongs to this insert's scope.
 			strSql += " SELECT SCOPE_IDENTITY()";
@@ -222,7 +223,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             SqlParameter[] dp = null;
 
             if (!GetInsertPart(myB_ExamStudent, out dp, out strSql))
+            {
                 indent = 0;
+                return indent;
+            }
 
 			strSql += " SELECT SCOPE_IDENTITY()";
 
@@ -267,10 +271,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
 
-            // When only the id pair is present, both strings are empty and Substring(0, -1) throws
-            // ArgumentOutOfRangeException.
-            strFields = strFields.Substring(0, strFields.LastIndexOf(","));
-            strFieldValue = (strFieldValue).Substring(0, strFieldValue.LastIndexOf(","));
+            strFields = strFields.TrimEnd(',');
+            strFieldValue = strFieldValue.TrimEnd(',');
 
             if (prms.Count > 0)
             {

@@ -206,9 +206,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             if (false == GetInsertPart(myB_ExamStudentPaperDetaiSubjectivelReview, out dp, out strSQL))
             {
-                // If GetInsertPart fails, execution still continues to the append below. In that
-                // case strSQL is empty and dp is null when the batch runs.
                 indent = 0;
+                return indent;
             }
             strSQL += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(strSQL, dp));
@@ -248,6 +247,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (false == GetInsertPart(myB_ExamStudentPaperDetaiSubjectivelReview, out dp, out strSQL))
             {
                 indent = 0;
+                return indent;
             }
             strSQL += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(strSQL, dp, sqlCmd));
@@ -285,10 +285,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 strColumnValue += "@" + str[0] + ",";
             }
 
-            // Removes the trailing comma. If every key was skipped, LastIndexOf returns -1 and
-            // Substring throws before the Count check below is reached.
-            strColumn = strColumn.Substring(0, strColumn.LastIndexOf(","));
-            strColumnValue = strColumnValue.Substring(0, strColumnValue.LastIndexOf(","));
+            // Removes the trailing comma.
+            strColumn = strColumn.TrimEnd(',');
+            strColumnValue = strColumnValue.TrimEnd(',');
 
             if (dpListAdd.Count > 0)
             {

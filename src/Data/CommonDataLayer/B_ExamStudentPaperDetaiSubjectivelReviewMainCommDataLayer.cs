@@ -207,6 +207,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_ExamStudentPaperDetaiSubjectivelReviewMain, out myParms, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY in the same batch returns the identity made by this INSERT.
             // Identities made in other scopes, such as by triggers, are not returned.
@@ -244,6 +245,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_ExamStudentPaperDetaiSubjectivelReviewMain, out myParms, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             // Same as above, but inside the caller's command, so the new ID is visible only within
@@ -287,8 +289,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Removes the trailing comma. For example, "Status_int,TeacherID_bigint," becomes
             // "Status_int,TeacherID_bigint".
-            fileds = fileds.Substring(0, fileds.LastIndexOf(","));
-            params1 = params1.Substring(0, params1.LastIndexOf(","));
+            fileds = fileds.TrimEnd(',');
+            params1 = params1.TrimEnd(',');
             if (myParamAlList.Count > 0)
             {
                 dp = new SqlParameter[myParamAlList.Count];

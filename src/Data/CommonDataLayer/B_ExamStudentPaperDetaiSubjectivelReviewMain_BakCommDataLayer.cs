@@ -197,6 +197,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_ExamStudentPaperDetaiSubjectivelReviewMain_Bak, out myParms, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY in the same batch returns the identity made by this INSERT, not one
             // made by a trigger.
@@ -234,6 +235,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_ExamStudentPaperDetaiSubjectivelReviewMain_Bak, out myParms, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             // Inside the caller's transaction, the new ID exists only if the caller commits.
@@ -274,8 +276,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
             // Removes the trailing comma from the column list. For example, "A,B," becomes "A,B".
-            fileds = fileds.Substring(0, fileds.LastIndexOf(","));
-            params1 = params1.Substring(0, params1.LastIndexOf(","));
+            fileds = fileds.TrimEnd(',');
+            params1 = params1.TrimEnd(',');
             if (myParamAlList.Count > 0)
             {
                 dp = new SqlParameter[myParamAlList.Count];

@@ -193,6 +193,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (GetInsertPart(myB_ExamStudentPaperDetaiSubjectivelReview_Bak, out dp, out sql) == false)
 			{
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY() runs in the same batch as the INSERT. It returns the identity
 			// created in this scope, so rows that triggers insert into other tables cannot leak
@@ -234,6 +235,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (GetInsertPart(myB_ExamStudentPaperDetaiSubjectivelReview_Bak, out dp, out sql) == false)
 			{
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 			// The identity is read on the caller's command, so it stays inside the caller's
@@ -278,8 +280,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			// This drops the trailing comma. For example, "QuestionIndex_int,Score_float," becomes
 			// "QuestionIndex_int,Score_float", and FieldValue is trimmed the same way so the
 			// columns and parameters stay in matching order.
-			FieldName = FieldName.Substring(0, FieldName.LastIndexOf(","));
-			FieldValue = FieldValue.Substring(0, FieldValue.LastIndexOf(","));
+			FieldName = FieldName.TrimEnd(',');
+			FieldValue = FieldValue.TrimEnd(',');
 			if (list.Count > 0)
 			{
 				dp = new SqlParameter[list.Count];

@@ -165,6 +165,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (GetInsertPart(myB_ExamStudentPaperErrorDetail, out dp, out sql) == false)
 			{
 				indent = 0;
+				return indent;
 			}
 			// This appends SCOPE_IDENTITY() to the INSERT batch, so the new row's identity comes
 			// back from the same round trip.
@@ -204,6 +205,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (GetInsertPart(myB_ExamStudentPaperErrorDetail, out dp, out sql) == false)
 			{
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 			// This runs on the caller's command, so the insert and the identity read share its
@@ -245,8 +247,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 			// The trailing comma is removed so the column list and the value list stay aligned,
 			// for example "A,B," becomes "A,B".
-			FieldName = FieldName.Substring(0, FieldName.LastIndexOf(","));
-			FieldValue = FieldValue.Substring(0, FieldValue.LastIndexOf(","));
+			FieldName = FieldName.TrimEnd(',');
+			FieldValue = FieldValue.TrimEnd(',');
 			if (list.Count > 0)
 			{
 				dp = new SqlParameter[list.Count];

@@ -212,9 +212,8 @@ namespace  Ixdarix.WebBase.Data.CommonDataLayer
 			//如果获取失败
 			if(GetInsertPart(myB_ExamStudentPaperResult, out dp, out strSql) == false)
 			{
-				// When the SQL cannot be built, indent is set to 0 but execution continues with
-				// the same strSql and dp.
 				indent = 0;
+				return indent;
 			}
 			
 			//获取新的编号
@@ -262,6 +261,7 @@ namespace  Ixdarix.WebBase.Data.CommonDataLayer
 			if(GetInsertPart(myB_ExamStudentPaperResult, out dp, out strSql) == false)
 			{
 				indent = 0;
+				return indent;
 			}
 			
 			//获取新的编号
@@ -312,10 +312,8 @@ namespace  Ixdarix.WebBase.Data.CommonDataLayer
 				strValue += "@"+temp[0] + ",";
 			}
 
-			// With no columns collected, LastIndexOf returns -1 and Substring throws. Because of
-			// that, the empty case never reaches the Count check below.
-			strField = strField.Substring(0, strField.LastIndexOf(","));
-			strValue = strValue.Substring(0, strValue.LastIndexOf(","));
+			strField = strField.TrimEnd(',');
+			strValue = strValue.TrimEnd(',');
 			//---------------------------------
 
 			if(listDp.Count > 0)

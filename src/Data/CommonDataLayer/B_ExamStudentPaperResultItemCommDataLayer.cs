@@ -202,9 +202,8 @@ namespace  Ixdarix.WebBase.Data.CommonDataLayer
 			//如果获取失败
 			if(GetInsertPart(myB_ExamStudentPaperResultItem, out dp, out strSql) == false)
 			{
-				// On a build failure, indent becomes 0, but the code still goes on to execute the
-				// appended SELECT.
 				indent = 0;
+				return indent;
 			}
 			
 			//获取新的编号
@@ -251,6 +250,7 @@ namespace  Ixdarix.WebBase.Data.CommonDataLayer
 			if(GetInsertPart(myB_ExamStudentPaperResultItem, out dp, out strSql) == false)
 			{
 				indent = 0;
+				return indent;
 			}
 			
 			//获取新的编号
@@ -300,10 +300,8 @@ namespace  Ixdarix.WebBase.Data.CommonDataLayer
 				strValue += "@"+temp[0] + ",";
 			}
 
-			// An empty field list makes LastIndexOf return -1, and Substring throws before the
-			// Count check is reached.
-			strField = strField.Substring(0, strField.LastIndexOf(","));
-			strValue = strValue.Substring(0, strValue.LastIndexOf(","));
+			strField = strField.TrimEnd(',');
+			strValue = strValue.TrimEnd(',');
 			//---------------------------------
 
 			if(listDp.Count > 0)

@@ -155,6 +155,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myB_ExamSubject, out dp, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 
@@ -188,6 +189,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myB_ExamSubject, out dp, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// The identity query runs on the caller's command, so the new ID is read inside the
 			// same transaction and connection as the insert.
@@ -228,8 +230,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 			// Strips the trailing comma, so "Name_nvarchar,SchoolID_bigint," becomes
 			// "Name_nvarchar,SchoolID_bigint".
-			paraStr = paraStr.Substring(0, paraStr.LastIndexOf(","));
-			valueStr = valueStr.Substring(0, valueStr.LastIndexOf(","));
+			paraStr = paraStr.TrimEnd(',');
+			valueStr = valueStr.TrimEnd(',');
 
 
 			if (myDPList.Count > 0)

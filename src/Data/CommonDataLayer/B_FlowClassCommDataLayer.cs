@@ -153,6 +153,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myB_FlowClass, out dp, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// Placed in the same batch as the INSERT so that SCOPE_IDENTITY sees the row this
 			// statement created.
@@ -188,6 +189,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myB_FlowClass, out dp, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 
@@ -226,8 +228,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 			// Drops the last trailing comma, so "SchoolID_bigint,ClassName_nvarchar," becomes
 			// "SchoolID_bigint,ClassName_nvarchar".
-			paraStr = paraStr.Substring(0, paraStr.LastIndexOf(","));
-			valueStr = valueStr.Substring(0, valueStr.LastIndexOf(","));
+			paraStr = paraStr.TrimEnd(',');
+			valueStr = valueStr.TrimEnd(',');
 
 
 			if (myDPList.Count > 0)

@@ -155,6 +155,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myB_FlowClassStudent, out dp, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// Same batch as the INSERT, so SCOPE_IDENTITY returns this row's identity and not one
 			// produced by a trigger.
@@ -190,6 +191,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myB_FlowClassStudent, out dp, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 
@@ -228,8 +230,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 			// Removes the trailing comma, so "StudentID_bigint,FlowClassID_bigint," becomes
 			// "StudentID_bigint,FlowClassID_bigint".
-			paraStr = paraStr.Substring(0, paraStr.LastIndexOf(","));
-			valueStr = valueStr.Substring(0, valueStr.LastIndexOf(","));
+			paraStr = paraStr.TrimEnd(',');
+			valueStr = valueStr.TrimEnd(',');
 
 
 			if (myDPList.Count > 0)

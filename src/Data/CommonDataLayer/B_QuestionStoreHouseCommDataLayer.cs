@@ -175,6 +175,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_QuestionStoreHouse, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY is appended to the same batch, so it returns the identity created by
             // this INSERT in this scope. Identities made by triggers or other sessions are not
@@ -212,6 +213,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_QuestionStoreHouse, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
 
@@ -258,8 +260,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 values += "@" + keyProp[0] + ",";
             }
             // Removes the trailing comma, so "A,B," becomes "A,B".
-            into = into.Substring(0, into.LastIndexOf(","));
-            values = values.Substring(0, values.LastIndexOf(","));
+            into = into.TrimEnd(',');
+            values = values.TrimEnd(',');
             if (myList.Count > 0)
             {
                 dp = new SqlParameter[myList.Count];

@@ -148,6 +148,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StatBatch, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY in the same batch returns the identity made by this INSERT, not one
             // made by triggers or other sessions.
@@ -184,6 +185,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StatBatch, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
 
@@ -227,8 +229,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 into += keyProp[0] + ",";
                 values += "@" + keyProp[0] + ",";
             }
-            into = into.Substring(0, into.LastIndexOf(","));
-            values = values.Substring(0, values.LastIndexOf(","));
+            into = into.TrimEnd(',');
+            values = values.TrimEnd(',');
             if (myList.Count > 0)
             {
                 dp = new SqlParameter[myList.Count];

@@ -142,6 +142,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StatBatchExercise, out sps, out strSql))
             {
                 indent = 0;
+                return indent;
             }
             // The SELECT is appended to the same batch so the INSERT and the identity read run as
             // one statement on one connection.
@@ -171,6 +172,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StatBatchExercise, out sps, out strSql))
             {
                 indent = 0;
+                return indent;
             }
             strSql += " SELECT SCOPE_IDENTITY()";
             DbClass dc = new DbClass();
@@ -205,10 +207,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 strKey += ts[0] + ",";
                 strValue += "@" + ts[0] + ",";
             }
-            // If only the id was supplied, no comma was appended, LastIndexOf returns -1 and
-            // Substring throws before the sps.Count check is reached.
-            strKey = strKey.Substring(0, strKey.LastIndexOf(","));
-            strValue = strValue.Substring(0, strValue.LastIndexOf(","));
+            strKey = strKey.TrimEnd(',');
+            strValue = strValue.TrimEnd(',');
             if (sps.Count > 0)
             {
                 dp = new SqlParameter[sps.Count];

@@ -149,6 +149,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StatBatchStatResult, out sps, out strSql))
             {
                 indent = 0;
+                return indent;
             }
             // Appended to the same batch so the INSERT and the identity read run together in one
             // round trip.
@@ -178,6 +179,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StatBatchStatResult, out sps, out strSql))
             {
                 indent = 0;
+                return indent;
             }
             strSql += " SELECT SCOPE_IDENTITY()";
             DbClass dc = new DbClass();
@@ -212,10 +214,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 strKey += ts[0] + ",";
                 strValue += "@" + ts[0] + ",";
             }
-            // With no column other than the id, LastIndexOf gives -1 and Substring throws an
-            // ArgumentOutOfRangeException.
-            strKey = strKey.Substring(0, strKey.LastIndexOf(","));
-            strValue = strValue.Substring(0, strValue.LastIndexOf(","));
+            strKey = strKey.TrimEnd(',');
+            strValue = strValue.TrimEnd(',');
             if (sps.Count > 0)
             {
                 dp = new SqlParameter[sps.Count];

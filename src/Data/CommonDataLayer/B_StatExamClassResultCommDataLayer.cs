@@ -149,11 +149,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StatExamClassResult, out param, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             DbClass myDbClass = new DbClass();
-            // This runs even when GetInsertPart returned false, so the batch then has no INSERT
-            // before the SELECT.
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(myDbClass.ExecuteScalar(sql, param));
 
@@ -183,6 +182,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StatExamClassResult, out param, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             DbClass myDbClass = new DbClass();
@@ -215,11 +215,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     v += "@" + sArray[0] + ",";
                 }
             }
-            // Trims the trailing comma, so "A,B," becomes "A,B". If every key was ID_bigint, or
-            // there were no keys, LastIndexOf returns -1 and Substring throws here, before the
-            // count check is reached.
-            f = f.Substring(0, f.LastIndexOf(","));
-            v = v.Substring(0, v.LastIndexOf(","));
+            // Trims the trailing comma, so "A,B," becomes "A,B".
+            f = f.TrimEnd(',');
+            v = v.TrimEnd(',');
             if (parlist.Count > 0)
             {
                 dp = new SqlParameter[parlist.Count];

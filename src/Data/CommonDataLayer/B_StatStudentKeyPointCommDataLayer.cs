@@ -144,10 +144,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StatStudentKeyPoint, out param, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             DbClass myDbClass = new DbClass();
-            // The SELECT is still appended when GetInsertPart failed and left the SQL empty.
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(myDbClass.ExecuteScalar(sql, param));
 
@@ -177,6 +177,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StatStudentKeyPoint, out param, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             DbClass myDbClass = new DbClass();
@@ -214,10 +215,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     v += "@" + sArray[0] + ",";
                 }
             }
-            // Drops the final comma from the column and value lists. With no non-id pairs there is
-            // no comma, and Substring(0, -1) throws.
-            f = f.Substring(0, f.LastIndexOf(","));
-            v = v.Substring(0, v.LastIndexOf(","));
+            // Drops the final comma from the column and value lists.
+            f = f.TrimEnd(',');
+            v = v.TrimEnd(',');
             if (parlist.Count > 0)
             {
                 dp = new SqlParameter[parlist.Count];

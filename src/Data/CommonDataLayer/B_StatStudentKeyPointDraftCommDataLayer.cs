@@ -176,6 +176,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StatStudentKeyPointDraft, out dp, out tsql))
             {
                 indent = 0;
+                return indent;
             }
             // Appending SELECT SCOPE_IDENTITY() to the INSERT in the same batch returns the
             // identity created by this INSERT, not one from a trigger or another session.
@@ -215,6 +216,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StatStudentKeyPointDraft, out dp, out tsql))
             {
                 indent = 0;
+                return indent;
             }
             tsql += " SELECT SCOPE_IDENTITY()";
 
@@ -253,10 +255,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 strParameter += "@" + nameArray[0] + ",";
             }
 
-            // Removes the trailing comma: "A,B," becomes "A,B". With no columns LastIndexOf gives
-            // -1 and Substring throws, so this line runs before the count check below.
-            strColumn = strColumn.Substring(0, strColumn.LastIndexOf(","));
-            strParameter = strParameter.Substring(0, strParameter.LastIndexOf(","));
+            // Removes the trailing comma: "A,B," becomes "A,B".
+            strColumn = strColumn.TrimEnd(',');
+            strParameter = strParameter.TrimEnd(',');
             if (aList.Count > 0)
             {
                 dp = new SqlParameter[aList.Count];

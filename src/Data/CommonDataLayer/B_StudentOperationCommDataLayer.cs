@@ -162,6 +162,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StudentOperation, out dp, out tsql))
             {
                 indent = 0;
+                return indent;
             }
             // SELECT SCOPE_IDENTITY() runs in the same batch as the INSERT, so it returns the
             // identity this INSERT created.
@@ -199,6 +200,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myB_StudentOperation, out dp, out tsql))
             {
                 indent = 0;
+                return indent;
             }
             tsql += " SELECT SCOPE_IDENTITY()";
 
@@ -240,10 +242,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 strParameter += "@" + nameArray[0] + ",";
             }
 
-            // Drops the trailing comma. If every key was skipped, LastIndexOf returns -1 and
-            // Substring throws before the count check below.
-            strColumn = strColumn.Substring(0, strColumn.LastIndexOf(","));
-            strParameter = strParameter.Substring(0, strParameter.LastIndexOf(","));
+            // Drops the trailing comma.
+            strColumn = strColumn.TrimEnd(',');
+            strParameter = strParameter.TrimEnd(',');
             if (aList.Count > 0)
             {
                 dp = new SqlParameter[aList.Count];

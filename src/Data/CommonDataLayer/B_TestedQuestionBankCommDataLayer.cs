@@ -184,6 +184,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			SqlParameter[] dp = null; 
 			if(!GetInsertPart(myB_TestedQuestionBank, out dp, out cmdText)) {
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY() is sent in the same batch, so it returns the identity made by this
 			// INSERT and not one made by a trigger. It comes back as a decimal, hence the
@@ -230,6 +231,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			SqlParameter[] dp = null; 
 			if(!GetInsertPart(myB_TestedQuestionBank, out dp, out cmdText)) {
 				indent = 0;
+				return indent;
 			}
 			cmdText += " SELECT SCOPE_IDENTITY()";
 			// Same as the overload above, but run on the caller's command so the new key is read
@@ -274,8 +276,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			}
 
 			// Cuts the last comma. Two fields give "A,B," → "A,B" and "@A,@B," → "@A,@B".
-			fieldNames = fieldNames.Substring(0, fieldNames.LastIndexOf(","));
-			fieldTags = fieldTags.Substring(0, fieldTags.LastIndexOf(","));
+			fieldNames = fieldNames.TrimEnd(',');
+			fieldTags = fieldTags.TrimEnd(',');
 			
 			if(list.Count > 0) {
 				dp = new SqlParameter[list.Count];

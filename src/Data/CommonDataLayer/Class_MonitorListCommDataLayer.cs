@@ -172,6 +172,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			SqlParameter[] dp = null; 
 			if(!GetInsertPart(myClass_MonitorList, out dp, out cmdText)) {
 				indent = 0;
+				return indent;
 			}
 			// The appended SELECT SCOPE_IDENTITY() returns the key made by this INSERT in the same
 			// batch. Its decimal result is converted to Int64.
@@ -217,6 +218,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			SqlParameter[] dp = null; 
 			if(!GetInsertPart(myClass_MonitorList, out dp, out cmdText)) {
 				indent = 0;
+				return indent;
 			}
 			cmdText += " SELECT SCOPE_IDENTITY()";
 			// Same batch as above, run on the caller's command so the new key is read within its
@@ -260,8 +262,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 
 			// Drops the trailing comma. Three fields "A,B,C," become "A,B,C", and the tags follow
 			// the same way.
-			fieldNames = fieldNames.Substring(0, fieldNames.LastIndexOf(","));
-			fieldTags = fieldTags.Substring(0, fieldTags.LastIndexOf(","));
+			fieldNames = fieldNames.TrimEnd(',');
+			fieldTags = fieldTags.TrimEnd(',');
 			
 			if(list.Count > 0) {
 				dp = new SqlParameter[list.Count];

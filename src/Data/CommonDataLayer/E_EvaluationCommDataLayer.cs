@@ -166,6 +166,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			SqlParameter[] dp = null; 
 			if(!GetInsertPart(myE_Evaluation, out dp, out cmdText)) {
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY() in the same batch gives this INSERT's new key, returned as a
 			// decimal and converted to Int64.
@@ -211,6 +212,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			SqlParameter[] dp = null; 
 			if(!GetInsertPart(myE_Evaluation, out dp, out cmdText)) {
 				indent = 0;
+				return indent;
 			}
 			cmdText += " SELECT SCOPE_IDENTITY()";
 			// Same as above, run on the caller's command so the key is read inside its

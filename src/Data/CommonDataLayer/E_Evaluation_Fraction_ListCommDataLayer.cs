@@ -133,8 +133,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         }
 
         /// <summary>
-        /// The id is both returned and written to the out parameter. If GetInsertPart fails, the
-        /// zero assigned there is overwritten, because the query still runs.
+        /// The id is both returned and written to the out parameter.
         /// </summary>
         public Int64 Insert(Ixdarix.WebBase.Components.E_Evaluation_Fraction_List myE_Evaluation_Fraction_List, out Int64 indent)
         {
@@ -143,6 +142,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             if (false == GetInsertPart(myE_Evaluation_Fraction_List, out dp, out sql)) {
                 indent = 0;
+                return indent;
             }
             
             // SCOPE_IDENTITY returns the identity created by this batch's INSERT in the current
@@ -175,6 +175,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             if (false == GetInsertPart(myE_Evaluation_Fraction_List, out dp, out sql)) {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -212,10 +213,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     values += "@" + nt[0] + ",";
                 }
             }
-            // If no column other than the id is present, LastIndexOf returns -1 and Substring
-            // throws. This happens before the Params.Count check below is reached.
-            names = names.Substring(0, names.LastIndexOf(","));
-            values = values.Substring(0, values.LastIndexOf(","));
+            names = names.TrimEnd(',');
+            values = values.TrimEnd(',');
 
             if (Params.Count > 0) {
                 dp = new SqlParameter[Params.Count];

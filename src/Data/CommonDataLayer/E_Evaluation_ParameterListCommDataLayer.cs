@@ -127,8 +127,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         }
 
         /// <summary>
-        /// The returned value equals the out id. The zero set when GetInsertPart fails does not
-        /// survive, because the statement is still executed.
+        /// The returned value equals the out id.
         /// </summary>
         public Int64 Insert(Ixdarix.WebBase.Components.E_Evaluation_ParameterList myE_Evaluation_ParameterList, out Int64 indent)
         {
@@ -137,6 +136,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             if (false == GetInsertPart(myE_Evaluation_ParameterList, out dp, out sql)) {
                 indent = 0;
+                return indent;
             }
             
             // SCOPE_IDENTITY has to run in the same batch as the INSERT to see its identity value.
@@ -166,6 +166,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             if (false == GetInsertPart(myE_Evaluation_ParameterList, out dp, out sql)) {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -200,10 +201,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     values += "@" + nt[0] + ",";
                 }
             }
-            // When only the id key exists, LastIndexOf gives -1 and Substring throws before
-            // Params.Count is checked.
-            names = names.Substring(0, names.LastIndexOf(","));
-            values = values.Substring(0, values.LastIndexOf(","));
+            names = names.TrimEnd(',');
+            values = values.TrimEnd(',');
 
             if (Params.Count > 0) {
                 dp = new SqlParameter[Params.Count];

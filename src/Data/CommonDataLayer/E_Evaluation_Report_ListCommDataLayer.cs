@@ -124,7 +124,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             SqlParameter[] dp = null;
             if (!GetInsertPart(myE_Evaluation_Report_List, out dp, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp));
             return indent;
@@ -149,7 +152,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             SqlParameter[] dp = null;
             if (!GetInsertPart(myE_Evaluation_Report_List, out dp, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
             return indent;
@@ -188,10 +194,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             }
 
-            // Trims the trailing comma, for example "A,B," becomes "A,B". When every key is
-            // ID_bigint, LastIndexOf returns -1 and Substring throws before the count check below.
-            strFields = strFields.Substring(0, strFields.LastIndexOf(","));
-            strValues = strValues.Substring(0, strValues.LastIndexOf(","));
+            // Trims the trailing comma, for example "A,B," becomes "A,B".
+            strFields = strFields.TrimEnd(',');
+            strValues = strValues.TrimEnd(',');
 
             if (dps.Count > 0)
             {

@@ -118,7 +118,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             SqlParameter[] dp = null;
             if (!GetInsertPart(myE_Evaluation_Report_Main, out dp, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp));
             return indent;
@@ -139,7 +142,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             SqlParameter[] dp = null;
             if (!GetInsertPart(myE_Evaluation_Report_Main, out dp, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
             return indent;
@@ -181,9 +187,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             }
 
-            // With no non-id keys, LastIndexOf gives -1 and this Substring throws.
-            strFields = strFields.Substring(0, strFields.LastIndexOf(","));
-            strValues = strValues.Substring(0, strValues.LastIndexOf(","));
+            strFields = strFields.TrimEnd(',');
+            strValues = strValues.TrimEnd(',');
 
             if (dps.Count > 0)
             {

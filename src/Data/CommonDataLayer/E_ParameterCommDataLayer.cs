@@ -117,7 +117,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             SqlParameter[] dp = null;
             if (!GetInsertPart(myE_Parameter, out dp, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp));
             return indent;
@@ -138,7 +141,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             SqlParameter[] dp = null;
             if (!GetInsertPart(myE_Parameter, out dp, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
             return indent;
@@ -179,10 +185,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             }
 
-            // Requires at least one non-id column; otherwise LastIndexOf is -1 and Substring
-            // throws.
-            strFields = strFields.Substring(0, strFields.LastIndexOf(","));
-            strValues = strValues.Substring(0, strValues.LastIndexOf(","));
+            strFields = strFields.TrimEnd(',');
+            strValues = strValues.TrimEnd(',');
 
             if (dps.Count > 0)
             {

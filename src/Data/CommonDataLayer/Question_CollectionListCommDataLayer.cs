@@ -146,14 +146,11 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         public long Insert(Question_CollectionList myQuestion_CollectionList,out long indent) {            
             string sql=null;
             SqlParameter[] dp = null;            
-            // If GetInsertPart returns false, execution still carries on. sql is then empty, dp is
-            // null, and the batch sent is only "SELECT SCOPE_IDENTITY()".
-            if(!GetInsertPart(myQuestion_CollectionList, out dp,out sql)){indent= 0;}
+            if(!GetInsertPart(myQuestion_CollectionList, out dp,out sql)){indent= 0; return indent;}
             // SCOPE_IDENTITY runs in the same batch as the INSERT, so it returns the identity made
             // by this statement. An identity made by a trigger or another session is not returned.
             sql+=" SELECT SCOPE_IDENTITY()";
-            // The scalar comes back as a decimal and is converted to long. If no row was inserted,
-            // it is DBNull, and Convert.ToInt64 of DBNull gives 0.
+            // The scalar comes back as a decimal and is converted to long.
             indent=Convert.ToInt64(new DbClass().ExecuteScalar(sql,dp));
             return indent;			               
         }
@@ -183,7 +180,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             SqlParameter[] dp = null;
             // Same flow as the non-transactional overload. Here the batch runs on sqlCmd, so the
             // new number belongs to that transaction.
-            if(!GetInsertPart(myQuestion_CollectionList, out dp,out sql)){indent= 0;}
+            if(!GetInsertPart(myQuestion_CollectionList, out dp,out sql)){indent= 0; return indent;}
             sql+=" SELECT SCOPE_IDENTITY()";
             indent=Convert.ToInt64(new DbClass().ExecuteScalar(sql,dp,sqlCmd));
             return indent;				               
@@ -218,10 +215,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     vals += "@" + fv[0] + ",";
                 }
             }
-            // If every key was skipped, or there were none, LastIndexOf returns -1 and Substring
-            // throws. The Count check below is therefore never reached with an empty list.
-            fields = fields.Substring(0, fields.LastIndexOf(","));
-            vals = vals.Substring(0, vals.LastIndexOf(","));
+            fields = fields.TrimEnd(',');
+            vals = vals.TrimEnd(',');
             if (lists.Count > 0)
             {
                 dp = new SqlParameter[lists.Count];

@@ -182,13 +182,13 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myQuestion_ReporMain, out dp, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY runs in the same batch, so it returns the identity created by this
 			// INSERT and not one made by a trigger or another session.
 			sql += " SELECT SCOPE_IDENTITY()";
 			DbClass dbc = new DbClass();
-			// The scalar comes back as a decimal, hence the conversion to Int64. The value written
-			// to indent on the failure branch above is overwritten here.
+			// The scalar comes back as a decimal, hence the conversion to Int64.
 			indent = Convert.ToInt64(dbc.ExecuteScalar(sql, dp));
 			return indent;
 		}
@@ -222,6 +222,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myQuestion_ReporMain, out dp, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 			DbClass dbc = new DbClass();
@@ -261,10 +262,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 				}
 			}
 			// Strips the trailing comma, e.g. "Name_nvarchar,Time_int," becomes
-			// "Name_nvarchar,Time_int". With no non-key columns LastIndexOf returns -1 and
-			// Substring throws, so that case never reaches the Count check.
-			sqlItem = sqlItem.Substring(0, sqlItem.LastIndexOf(","));
-			sqlVals = sqlVals.Substring(0, sqlVals.LastIndexOf(","));
+			// "Name_nvarchar,Time_int".
+			sqlItem = sqlItem.TrimEnd(',');
+			sqlVals = sqlVals.TrimEnd(',');
 			if (sq_list.Count > 0)
 			{
 				dp = new SqlParameter[sq_list.Count];

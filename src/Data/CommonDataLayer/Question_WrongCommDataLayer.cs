@@ -116,6 +116,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer{
             SqlParameter[] sp = null;
             if (this.GetInsertPart(myQuestion_Wrong, out sp, out sql) == false) {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY() is appended to the same batch, so it returns the identity created
             // by this INSERT. Running it as a separate statement could give a different scope.
@@ -144,6 +145,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer{
             SqlParameter[] sp = null;
             if (this.GetInsertPart(myQuestion_Wrong, out sp, out sql) == false) {
                 indent = 0;
+                return indent;
             }
             sql = (sql + " SELECT SCOPE_IDENTITY()");
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, sp, sqlCmd));

@@ -160,9 +160,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             //生成Insert语句
             if (!GetInsertPart(mySV_StudentReport, out dp, out sql))
             {
-                // Execution continues after this branch, so indent is overwritten by the scalar
-                // call below.
                 indent = 0;
+                return indent;
             }
             // Appending SELECT SCOPE_IDENTITY() to the same batch returns the identity made by
             // this INSERT, in this scope, even if triggers insert elsewhere.
@@ -192,6 +191,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(mySV_StudentReport, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64((new DbClass()).ExecuteScalar(sql, dp, sqlCmd));
@@ -229,10 +229,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 fieldlist += keyInfo[0] + ",";
                 valuelist += "@" + keyInfo[0] + ",";
             }
-            // Trims the trailing comma, e.g. "A,B," becomes "A,B". If every key was skipped,
-            // LastIndexOf returns -1 and Substring throws before the count check below.
-            fieldlist = fieldlist.Substring(0, fieldlist.LastIndexOf(","));
-            valuelist = valuelist.Substring(0, valuelist.LastIndexOf(","));
+            // Trims the trailing comma, e.g. "A,B," becomes "A,B".
+            fieldlist = fieldlist.TrimEnd(',');
+            valuelist = valuelist.TrimEnd(',');
             if (parainList.Count > 0)
             {
                 dp = new SqlParameter[parainList.Count];

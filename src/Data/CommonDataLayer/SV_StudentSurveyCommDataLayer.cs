@@ -142,9 +142,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             //生成Insert语句
             if (!GetInsertPart(mySV_StudentSurvey, out dp, out sql))
             {
-                // No return follows, so the INSERT text, possibly empty, is still run with
-                // SCOPE_IDENTITY and indent is reassigned.
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64((new DbClass()).ExecuteScalar(sql, dp));
@@ -172,6 +171,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(mySV_StudentSurvey, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY in the same batch on the caller's command returns the number from
             // this INSERT, not from trigger inserts.
@@ -212,10 +212,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 fieldlist += keyInfo[0] + ",";
                 valuelist += "@" + keyInfo[0] + ",";
             }
-            // With no columns left after skipping the key, LastIndexOf gives -1 and Substring
-            // throws.
-            fieldlist = fieldlist.Substring(0, fieldlist.LastIndexOf(","));
-            valuelist = valuelist.Substring(0, valuelist.LastIndexOf(","));
+            fieldlist = fieldlist.TrimEnd(',');
+            valuelist = valuelist.TrimEnd(',');
             if (parainList.Count > 0)
             {
                 dp = new SqlParameter[parainList.Count];

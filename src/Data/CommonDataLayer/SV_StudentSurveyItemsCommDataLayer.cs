@@ -141,6 +141,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(mySV_StudentSurveyItems, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY() runs in the same batch as the INSERT. It therefore returns the
             // identity made by this statement, not one made by a trigger or by another session.
@@ -170,6 +171,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(mySV_StudentSurveyItems, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             DbClass db = new DbClass();

@@ -131,6 +131,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(mySV_Survey, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // Appended in the same batch, so SCOPE_IDENTITY() reports the identity made by this
             // INSERT only.
@@ -159,6 +160,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(mySV_Survey, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             DbClass db = new DbClass();
@@ -191,8 +193,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 sqlFields += pk[0] + ",";
                 sqlParams += "@" + pk[0] + ",";
             }
-            sqlFields = sqlFields.Substring(0, sqlFields.LastIndexOf(","));
-            sqlParams = sqlParams.Substring(0, sqlParams.LastIndexOf(","));
+            sqlFields = sqlFields.TrimEnd(',');
+            sqlParams = sqlParams.TrimEnd(',');
             if (dpList.Count > 0)
             {
                 dp = new SqlParameter[dpList.Count];

@@ -186,6 +186,7 @@ entity.CreatedTime_datetime = reader["CreatedTime_datetime"] == DBNull.Value ? D
 			if (!this.GetInsertPart(mySV_SurveyItems,out dp,out sql))
 			{
 				indent= 0;				
+				return indent;
 			}
 				// This must go in the same command text as the INSERT. A separate call would fall
 				// outside the insert's scope and could not see its identity.
@@ -223,6 +224,7 @@ entity.CreatedTime_datetime = reader["CreatedTime_datetime"] == DBNull.Value ? D
 			if (!this.GetInsertPart(mySV_SurveyItems, out dp, out sql))
 			{
 				indent= 0;				
+				return indent;
 			}
 				sql += " SELECT SCOPE_IDENTITY()";
 			//execute query to get the KeyID inserted
@@ -259,8 +261,8 @@ entity.CreatedTime_datetime = reader["CreatedTime_datetime"] == DBNull.Value ? D
             }
             // Trims the trailing comma from both lists. For example, "Title_nvarchar,Rank_int,"
             // becomes "Title_nvarchar,Rank_int".
-            fields = fields.Substring(0, fields.LastIndexOf(","));
-            parames = parames.Substring(0, parames.LastIndexOf(","));
+            fields = fields.TrimEnd(',');
+            parames = parames.TrimEnd(',');
 			//transfer parameters
 			if(dpList.Count>0)
 			{

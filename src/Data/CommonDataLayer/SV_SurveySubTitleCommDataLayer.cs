@@ -180,6 +180,7 @@ entity.Rank_int = reader["Rank_int"] == DBNull.Value ? int.MinValue : Convert.To
 			if (!this.GetInsertPart(mySV_SurveySubTitle,out dp,out sql))
 			{
 				indent= 0;				
+				return indent;
 			}
 				// This must stay in the same command text as the INSERT, or SCOPE_IDENTITY cannot
 				// see the new row.
@@ -217,6 +218,7 @@ entity.Rank_int = reader["Rank_int"] == DBNull.Value ? int.MinValue : Convert.To
 			if (!this.GetInsertPart(mySV_SurveySubTitle, out dp, out sql))
 			{
 				indent= 0;				
+				return indent;
 			}
 				sql += " SELECT SCOPE_IDENTITY()";
 			//execute query to get the KeyID inserted
@@ -253,8 +255,8 @@ entity.Rank_int = reader["Rank_int"] == DBNull.Value ? int.MinValue : Convert.To
             }
             // Removes the trailing comma from both the column list and the parameter list, keeping
             // them aligned one to one.
-            fields = fields.Substring(0, fields.LastIndexOf(","));
-            parames = parames.Substring(0, parames.LastIndexOf(","));
+            fields = fields.TrimEnd(',');
+            parames = parames.TrimEnd(',');
 			//transfer parameters
 			if(dpList.Count>0)
 			{

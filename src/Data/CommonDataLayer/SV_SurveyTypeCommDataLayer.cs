@@ -148,13 +148,12 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if(!GetInsertPart(mySV_SurveyType,out param, out sqlCmd))
 			{
 				indent=0;
+				return indent;
 			}
 			// Appended to the same batch, so SCOPE_IDENTITY returns the key produced by this
 			// INSERT on this connection, not one made by a trigger.
 			sqlCmd += " SELECT SCOPE_IDENTITY()";
 			DbClass dbc = new DbClass();
-			// indent is assigned here even when GetInsertPart failed, so the value set inside the
-			// if never reaches the caller.
 			indent = Convert.ToInt64(dbc.ExecuteScalar(sqlCmd,param));
 			return indent;
 		}
@@ -180,6 +179,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if(!GetInsertPart(mySV_SurveyType,out param, out str))
 			{
 				indent=0;
+				return indent;
 			}
 			str += " SELECT SCOPE_IDENTITY()";
 			DbClass dbc = new DbClass();
@@ -208,10 +208,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 					right += "@" + keys[0] + ",";
 				}
 			}
-			// Drops the trailing comma: "A,B," becomes "A,B". With no columns LastIndexOf returns
-			// -1 and Substring throws.
-			left = left.Substring(0,left.LastIndexOf(","));
-			right = right.Substring(0,right.LastIndexOf(","));
+			// Drops the trailing comma: "A,B," becomes "A,B".
+			left = left.TrimEnd(',');
+			right = right.TrimEnd(',');
 			if (spList.Count>0)
 			{
 				dp = new SqlParameter[spList.Count];

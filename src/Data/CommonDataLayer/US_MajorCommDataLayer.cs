@@ -145,12 +145,11 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if(!GetInsertPart(myUS_Major,out param, out sqlCmd))
 			{
 				indent=0;
+				return indent;
 			}
 			// SCOPE_IDENTITY in the same batch gives the key produced by this INSERT.
 			sqlCmd += " SELECT SCOPE_IDENTITY()";
 			DbClass dbc = new DbClass();
-			// A failed build still reaches this call with a SQL string of only " SELECT
-			// SCOPE_IDENTITY()".
 			indent = Convert.ToInt64(dbc.ExecuteScalar(sqlCmd,param));
 			return indent;
 		}
@@ -176,6 +175,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if(!GetInsertPart(myUS_Major,out param, out str))
 			{
 				indent=0;
+				return indent;
 			}
 			str += " SELECT SCOPE_IDENTITY()";
 			DbClass dbc = new DbClass();
@@ -208,10 +208,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 					right += "@" + keys[0] + ",";
 				}
 			}
-			// An object with no insertable column makes LastIndexOf return -1, and Substring
-			// throws here before the count check runs.
-			left = left.Substring(0,left.LastIndexOf(","));
-			right = right.Substring(0,right.LastIndexOf(","));
+			left = left.TrimEnd(',');
+			right = right.TrimEnd(',');
 			if (spList.Count>0)
 			{
 				dp = new SqlParameter[spList.Count];

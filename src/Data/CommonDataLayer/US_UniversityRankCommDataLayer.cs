@@ -148,6 +148,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if(!GetInsertPart(myUS_UniversityRank,out param, out sqlCmd))
 			{
 				indent=0;
+				return indent;
 			}
 			// Appending SCOPE_IDENTITY to the INSERT batch returns the new row's key in a single
 			// round trip.
@@ -175,10 +176,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 		{
 			string str= null;
 			SqlParameter[] param = null;
-			// On failure indent is set to 0, but it is overwritten by the scalar call below.
 			if(!GetInsertPart(myUS_UniversityRank,out param, out str))
 			{
 				indent=0;
+				return indent;
 			}
 			str += " SELECT SCOPE_IDENTITY()";
 			DbClass dbc = new DbClass();
@@ -208,8 +209,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 			// Removes the final comma from each list; both lists would be empty only if the object
 			// offered no insertable pair.
-			left = left.Substring(0,left.LastIndexOf(","));
-			right = right.Substring(0,right.LastIndexOf(","));
+			left = left.TrimEnd(',');
+			right = right.TrimEnd(',');
 			if (spList.Count>0)
 			{
 				dp = new SqlParameter[spList.Count];

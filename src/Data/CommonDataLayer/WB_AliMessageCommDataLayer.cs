@@ -151,10 +151,6 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
         }
 
-        /// <summary>
-        /// If GetInsertPart fails, indent is set to 0 but execution continues with an empty
-        /// statement; the value actually returned is whatever ExecuteScalar yields.
-        /// </summary>
         public Int64 Insert(WB_AliMessage myWB_AliMessage, out Int64 indent)
         {
             string sql = null;
@@ -163,6 +159,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_AliMessage, out dbParameters, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY() is batched into the same statement so it reports the identity
@@ -196,6 +193,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_AliMessage, out dbParameters, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -238,10 +236,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
 
             // Trims the trailing comma, e.g. "Message_nvarchar,IsReturnPage_bit," becomes
-            // "Message_nvarchar,IsReturnPage_bit". If every key was ID_bigint, LastIndexOf returns
-            // -1 and Substring throws before the count check below is reached.
-            tName = tName.Substring(0, tName.LastIndexOf(","));
-            tValue = tValue.Substring(0, tValue.LastIndexOf(","));
+            // "Message_nvarchar,IsReturnPage_bit".
+            tName = tName.TrimEnd(',');
+            tValue = tValue.TrimEnd(',');
             
 
             if (mySqlParameters.Count > 0)

@@ -153,10 +153,6 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
         }
 
-        /// <summary>
-        /// When GetInsertPart fails, indent is set to 0 but is then overwritten: the appended
-        /// SELECT still runs with null parameters and its result is returned.
-        /// </summary>
         public Int64 Insert(WB_ChatInfo myWB_ChatInfo, out Int64 indent)
         {
             string sql = null;
@@ -165,6 +161,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_ChatInfo, out dbParameters, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY() in the same batch returns the ID created by this insert only,
@@ -198,6 +195,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_ChatInfo, out dbParameters, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -239,10 +237,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
 
-            // Drops the final comma from both lists. If no column other than ID_bigint was
-            // present, LastIndexOf is -1 and Substring throws an ArgumentOutOfRangeException.
-            tName = tName.Substring(0, tName.LastIndexOf(","));
-            tValue = tValue.Substring(0, tValue.LastIndexOf(","));
+            // Drops the final comma from both lists.
+            tName = tName.TrimEnd(',');
+            tValue = tValue.TrimEnd(',');
             
 
             if (mySqlParameters.Count > 0)

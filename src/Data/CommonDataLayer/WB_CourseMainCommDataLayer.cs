@@ -191,6 +191,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!this.GetInsertPart(myWB_CourseMain, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY runs in the same batch as the INSERT. It therefore returns the
             // identity made by this insert, not one made by a trigger or another session. The
@@ -231,6 +232,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!this.GetInsertPart(myWB_CourseMain, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             // Same batch shape as the overload without a command, but run on the shared command.
@@ -268,8 +270,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Drops the trailing comma. For example, "A,B," becomes "A,B" and "@A,@B," becomes
             // "@A,@B".
-            sqlL = sqlL.Substring(0, sqlL.LastIndexOf(","));
-            sqlR = sqlR.Substring(0, sqlR.LastIndexOf(","));
+            sqlL = sqlL.TrimEnd(',');
+            sqlR = sqlR.TrimEnd(',');
             if (li.Count > 0)
             {
                 dp = new SqlParameter[li.Count];

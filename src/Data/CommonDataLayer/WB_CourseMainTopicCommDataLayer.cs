@@ -170,6 +170,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!this.GetInsertPart(myWB_CourseMainTopic, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // Appending SELECT SCOPE_IDENTITY() to the same batch returns the id made by this
             // INSERT. Identities made in other scopes, such as triggers, are not returned.
@@ -208,6 +209,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!this.GetInsertPart(myWB_CourseMainTopic, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             // The numeric result, for example 57, is converted to Int64. It is both returned and
@@ -245,8 +247,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
             // Removes the final comma from the column list and from the parameter list.
-            sqlL = sqlL.Substring(0, sqlL.LastIndexOf(","));
-            sqlR = sqlR.Substring(0, sqlR.LastIndexOf(","));
+            sqlL = sqlL.TrimEnd(',');
+            sqlR = sqlR.TrimEnd(',');
             if (li.Count > 0)
             {
                 dp = new SqlParameter[li.Count];

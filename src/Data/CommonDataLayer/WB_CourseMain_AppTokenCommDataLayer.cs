@@ -150,6 +150,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_CourseMain_AppToken, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // The leading space keeps the SELECT separate from the closing parenthesis of VALUES.
             sql += " SELECT SCOPE_IDENTITY()";
@@ -182,6 +183,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_CourseMain_AppToken, out dp, out sql))
             {
                 indent= 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
            
@@ -219,8 +221,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 
             }
             // Removes the trailing comma left by the loop.
-            sqlFiled= sqlFiled.Substring(0, sqlFiled.LastIndexOf(","));
-            sqlValue = sqlValue.Substring(0, sqlValue.LastIndexOf(","));
+            sqlFiled= sqlFiled.TrimEnd(',');
+            sqlValue = sqlValue.TrimEnd(',');
             if (listdp.Count > 0)
             {
                 

@@ -173,6 +173,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_CourseProduct, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             DbClass hdb = new DbClass();
@@ -204,6 +205,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_CourseProduct, out dp, out sql))
             {
                 indent= 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
            

@@ -223,6 +223,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWB_CourseProductOrder, out paras, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY returns the identity made by this INSERT in this batch and scope, not
 			// one made by a trigger. It must follow the INSERT in the same batch for that to hold.
@@ -262,6 +263,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWB_CourseProductOrder, out paras, out sql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// Appended to the same batch so that the identity belongs to this INSERT and not to
 			// another statement on the shared command.
@@ -306,8 +308,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 			// Drops the trailing comma. With ProductID_bigint and Price_money this gives
 			// "ProductID_bigint,Price_money" and "@ProductID_bigint,@Price_money".
-			strColumns = strColumns.Substring(0, strColumns.LastIndexOf(","));
-			strValues = strValues.Substring(0, strValues.LastIndexOf(","));
+			strColumns = strColumns.TrimEnd(',');
+			strValues = strValues.TrimEnd(',');
 			if (paras.Count > 0)
 			{
 				dp = new SqlParameter[paras.Count];

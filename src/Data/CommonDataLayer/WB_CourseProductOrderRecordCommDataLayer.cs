@@ -203,6 +203,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_CourseProductOrderRecord, out paras, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY returns the identity created by this INSERT in this batch and scope,
             // ignoring identities made by triggers. It must stay in the same batch as the INSERT.
@@ -244,6 +245,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_CourseProductOrderRecord, out paras, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // Appended to the same batch so that the number returned belongs to this INSERT.
             sql += " SELECT SCOPE_IDENTITY()";
@@ -287,8 +289,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Removes the trailing comma. With UserID_bigint and Tel_nvarchar this gives
             // "UserID_bigint,Tel_nvarchar" and "@UserID_bigint,@Tel_nvarchar".
-            strColumns = strColumns.Substring(0, strColumns.LastIndexOf(","));
-            strValues = strValues.Substring(0, strValues.LastIndexOf(","));
+            strColumns = strColumns.TrimEnd(',');
+            strValues = strValues.TrimEnd(',');
             if (paras.Count > 0)
             {
                 dp = new SqlParameter[paras.Count];

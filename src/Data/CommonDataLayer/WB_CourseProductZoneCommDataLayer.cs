@@ -139,6 +139,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!this.GetInsertPart(myWB_CourseProductZone, out myParameter, out strSqlText))
             {
                 indent = 0L;
+                return indent;
             }
             // The batch runs as a scalar query, so the identity value is its only result.
             strSqlText += " SELECT SCOPE_IDENTITY()";
@@ -165,6 +166,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!this.GetInsertPart(myWB_CourseProductZone, out myParameter, out strSqlText))
             {
                 indent = 0L;
+                return indent;
             }
             strSqlText += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(strSqlText, myParameter, sqlCmd));
@@ -196,8 +198,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Each loop pass leaves a trailing comma. Cutting at the last comma gives, for two
             // columns, "ProductID_bigint,ZoneID_bigint" and "@ProductID_bigint,@ZoneID_bigint".
-            insertStr = insertStr.Substring(0, insertStr.LastIndexOf(","));
-            valuesStr = valuesStr.Substring(0, valuesStr.LastIndexOf(","));
+            insertStr = insertStr.TrimEnd(',');
+            valuesStr = valuesStr.TrimEnd(',');
             if (parameters.Count>0)
             {
                 dp = new SqlParameter[parameters.Count];

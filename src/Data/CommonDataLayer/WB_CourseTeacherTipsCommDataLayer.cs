@@ -139,6 +139,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!this.GetInsertPart(myWB_CourseTeacherTips, out myParameter, out strSqlText))
             {
                 indent = 0L;
+                return indent;
             }
             strSqlText += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(strSqlText, myParameter));
@@ -164,6 +165,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!this.GetInsertPart(myWB_CourseTeacherTips, out myParameter, out strSqlText))
             {
                 indent = 0L;
+                return indent;
             }
             // The batch runs as a scalar query on the caller's command, so the identity value is
             // its only result.
@@ -198,8 +200,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             // Each loop pass leaves a trailing comma. Cutting at the last comma gives, for two
             // columns, "TeacherID_bigint,TipsName_nvarchar" and
             // "@TeacherID_bigint,@TipsName_nvarchar".
-            insertStr = insertStr.Substring(0, insertStr.LastIndexOf(","));
-            valuesStr = valuesStr.Substring(0, valuesStr.LastIndexOf(","));
+            insertStr = insertStr.TrimEnd(',');
+            valuesStr = valuesStr.TrimEnd(',');
             if (parameters.Count>0)
             {
                 dp = new SqlParameter[parameters.Count];

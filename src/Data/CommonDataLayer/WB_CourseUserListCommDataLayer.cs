@@ -135,6 +135,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			SqlParameter[] dp = null;
 			if (!GetInsertPart(myWB_CourseUserList, out dp,out sql)) {
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY is appended to the same batch, so it returns the identity created by
 			// this INSERT. Identities made by triggers or other sessions are not returned.
@@ -165,6 +166,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			SqlParameter[] dp = null;
 			if (!GetInsertPart(myWB_CourseUserList, out dp, out sql)) {
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 			// Same as the method above, but executed on the caller's command.
@@ -202,8 +204,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 				}
 			}
 			// Removes the trailing comma. For example, "A,B," becomes "A,B".
-			strColumns = strColumns.Substring(0, strColumns.LastIndexOf(","));
-			strValues = strValues.Substring(0, strValues.LastIndexOf(","));
+			strColumns = strColumns.TrimEnd(',');
+			strValues = strValues.TrimEnd(',');
 			// Returns false when no column other than the key was supplied.
 			if (dpList.Count > 0) {
 				dp = new SqlParameter[dpList.Count];

@@ -127,6 +127,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			SqlParameter[] dp = null;
 			if (!GetInsertPart(myWB_MainCourseWare, out dp,out sql)) {
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY in the same batch yields the identity of this INSERT only.
 			sql += " SELECT SCOPE_IDENTITY()";
@@ -155,6 +156,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			SqlParameter[] dp = null;
 			if (!GetInsertPart(myWB_MainCourseWare, out dp, out sql)) {
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 			// Same as above, but on the caller's command.
@@ -192,8 +194,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 				}
 			}
 			// Removes the final comma. For example, "A,B," becomes "A,B".
-			strColumns = strColumns.Substring(0, strColumns.LastIndexOf(","));
-			strValues = strValues.Substring(0, strValues.LastIndexOf(","));
+			strColumns = strColumns.TrimEnd(',');
+			strValues = strValues.TrimEnd(',');
 			// Returns false if only the key column was supplied.
 			if (dpList.Count > 0) {
 				dp = new SqlParameter[dpList.Count];

@@ -129,11 +129,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 		public long Insert(WB_ProductOrder myWB_ProductOrder,out long indent)
 		{   string strSql=null;
                SqlParameter[] dp = null;
-                // Even when this check fails, execution continues: strSql is then empty and dp
-                // null, so the statement sent is only the identity query.
                 if (!GetInsertPart(myWB_ProductOrder, out dp, out strSql))
                 {
                     indent = 0;
+                    return indent;
                     }
                 // SCOPE_IDENTITY returns the identity created by the INSERT in the same batch,
                 // unaffected by triggers in other scopes.
@@ -161,6 +160,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 if (!GetInsertPart(myWB_ProductOrder, out dp, out strSql))
                 {
                     indent = 0;
+                    return indent;
                     }
                 strSql = strSql + " SELECT SCOPE_IDENTITY()";
                 DbClass myDbClass = new DbClass();
@@ -197,10 +197,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 						        DataPart+="@"+sb[0] +",";
 						   }
 					}
-				    // If no column other than the id was set, LastIndexOf returns -1 and Substring
-				    // throws here, before the count check below is reached.
-				    ColumnPart=ColumnPart.Substring(0, ColumnPart.LastIndexOf(","));
-					DataPart=DataPart.Substring(0, DataPart.LastIndexOf(","));
+				    ColumnPart=ColumnPart.TrimEnd(',');
+					DataPart=DataPart.TrimEnd(',');
 
 				    if(paraList.Count>0)
 				    {   dp=new SqlParameter[paraList.Count];

@@ -200,6 +200,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_QuestionMain, out parms, out strSql))
             {
                 indent = 0;
+                return indent;
             }
             strSql = strSql + " SELECT SCOPE_IDENTITY()";
             DbClass dca = new DbClass();
@@ -236,6 +237,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_QuestionMain, out parms, out strSql))
             {
                 indent = 0;
+                return indent;
             }
             strSql = strSql + " SELECT SCOPE_IDENTITY()";
 
@@ -279,8 +281,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
 
             // Drops the trailing comma. "A,B," becomes "A,B".
-            outputStrVar = outputStrVar.Substring(0, outputStrVar.LastIndexOf(","));
-            outputSqlVar = outputSqlVar.Substring(0, outputSqlVar.LastIndexOf(","));
+            outputStrVar = outputStrVar.TrimEnd(',');
+            outputSqlVar = outputSqlVar.TrimEnd(',');
 
 
             //数据库操作类最后的操作。

@@ -197,6 +197,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_TaskDataList, out parms, out strSql))
             {
                 indent = 0;
+                return indent;
             }
             strSql = strSql + " SELECT SCOPE_IDENTITY()";
             DbClass dca = new DbClass();
@@ -233,6 +234,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_TaskDataList, out parms, out strSql))
             {
                 indent = 0;
+                return indent;
             }
             strSql = strSql + " SELECT SCOPE_IDENTITY()";
 
@@ -275,8 +277,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
 
             // Drops the trailing comma so the lists fit inside the parentheses.
-            outputStrVar = outputStrVar.Substring(0, outputStrVar.LastIndexOf(","));
-            outputSqlVar = outputSqlVar.Substring(0, outputSqlVar.LastIndexOf(","));
+            outputStrVar = outputStrVar.TrimEnd(',');
+            outputSqlVar = outputSqlVar.TrimEnd(',');
 
 
             //数据库操作类最后的操作。

@@ -181,6 +181,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_TaskMain, out dp, out sql))
             {
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY() is appended to the same batch, so it returns the identity produced
 			// by this INSERT and not one from another session or trigger. SQL Server returns it as
@@ -222,6 +223,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_TaskMain, out dp, out sql))
             {
 				indent = 0;
+				return indent;
 			}
 			sql = sql + " SELECT SCOPE_IDENTITY()";
 			// Same as the standalone overload, but executed on the caller's command.

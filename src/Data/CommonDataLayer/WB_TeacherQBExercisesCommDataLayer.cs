@@ -204,6 +204,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_TeacherQBExercises, out dp, out sql))
             {
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY() runs in the same batch as the INSERT, so it yields the identity
 			// created by this statement. Convert.ToInt64 turns its numeric result into the long
@@ -245,6 +246,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_TeacherQBExercises, out dp, out sql))
             {
 				indent = 0;
+				return indent;
 			}
 			sql = sql + " SELECT SCOPE_IDENTITY()";
 			// Same as the standalone overload, but the batch runs on the caller's command.
@@ -294,8 +296,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			// statement becomes INSERT INTO
 			// WB_TeacherQBExercises(CourseID_bigint,TeacherID_bigint)
 			// VALUES(@CourseID_bigint,@TeacherID_bigint).
-			fieldList = fieldList.Substring(0,fieldList.LastIndexOf(","));
-			paraList = paraList.Substring(0,paraList.LastIndexOf(","));
+			fieldList = fieldList.TrimEnd(',');
+			paraList = paraList.TrimEnd(',');
 
 			// dp and the column list are built in the same loop, so each @name in VALUES has
 			// exactly one parameter.

@@ -157,6 +157,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_TeacherQBExercisesDetailed, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // This must be appended after the INSERT text, in the same batch, for SCOPE_IDENTITY
@@ -192,6 +193,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_TeacherQBExercisesDetailed, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql = sql + " SELECT SCOPE_IDENTITY()";
 
@@ -226,8 +228,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Drops the trailing comma. For example, "A,B," becomes "A,B" and "@A,@B," becomes
             // "@A,@B".
-            attris = attris.Substring(0, attris.LastIndexOf(","));
-            atrival = atrival.Substring(0, atrival.LastIndexOf(","));
+            attris = attris.TrimEnd(',');
+            atrival = atrival.TrimEnd(',');
             if (lstDp.Count > 0)
             {
                 dp = new SqlParameter[lstDp.Count];

@@ -149,6 +149,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_TeacherRtcDetail, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql = sql + " SELECT SCOPE_IDENTITY()";
@@ -182,6 +183,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_TeacherRtcDetail, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql = sql + " SELECT SCOPE_IDENTITY()";
 

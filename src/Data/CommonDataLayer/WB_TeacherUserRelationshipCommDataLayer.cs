@@ -202,6 +202,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 if (!GetInsertPart(myWB_TeacherUserRelationship, out dp, out sql))
                 {
                     indent = 0;
+                    return indent;
                 }
                 // SCOPE_IDENTITY() is added to the same batch so it returns the identity produced
                 // by this INSERT in this scope. Identities from triggers or other sessions do not
@@ -250,6 +251,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 if (!GetInsertPart(myWB_TeacherUserRelationship, out dp, out sql))
                 {
                   indent=0;
+                  return indent;
                 }
                 // The identity is read in the same batch as the INSERT on the caller's command. A
                 // separate query would lose the scope.
@@ -298,8 +300,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 
                 // Drops the trailing comma. For example, "UserID_bigint,TeacherID_bigint," becomes
                 // "UserID_bigint,TeacherID_bigint".
-                sqlFiledPart = sqlFiledPart.Substring(0, sqlFiledPart.LastIndexOf(","));
-                sqlValuePart = sqlValuePart.Substring(0, sqlValuePart.LastIndexOf(","));
+                sqlFiledPart = sqlFiledPart.TrimEnd(',');
+                sqlValuePart = sqlValuePart.TrimEnd(',');
                 #endregion
     
                 if (dParaList.Count > 0)

@@ -213,6 +213,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 if (!GetInsertPart(myWB_TopicList, out dp, out sql))
                 {
                     indent = 0;
+                    return indent;
                 }
                 // SCOPE_IDENTITY() in the same batch returns the identity from this INSERT only.
                 // Identities from triggers or other sessions are not picked up.
@@ -260,6 +261,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 if (!GetInsertPart(myWB_TopicList, out dp, out sql))
                 {
                   indent=0;
+                  return indent;
                 }
                 // The identity is read in the same batch on the caller's command, which keeps it
                 // within the INSERT's scope.
@@ -308,8 +310,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 
                 // Trims the trailing comma. For example, "Title_nvarchar,Type_int," becomes
                 // "Title_nvarchar,Type_int".
-                sqlFiledPart = sqlFiledPart.Substring(0, sqlFiledPart.LastIndexOf(","));
-                sqlValuePart = sqlValuePart.Substring(0, sqlValuePart.LastIndexOf(","));
+                sqlFiledPart = sqlFiledPart.TrimEnd(',');
+                sqlValuePart = sqlValuePart.TrimEnd(',');
                 #endregion
     
                 if (dParaList.Count > 0)

@@ -162,6 +162,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_TopicType, out dp, out sql))
             {
                 indent=0;
+                return indent;
             }
             // SCOPE_IDENTITY() returns the identity made by this INSERT in the same scope, so rows
             // added by triggers are not picked up. Its numeric result is converted to long.
@@ -194,6 +195,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_TopicType, out dp, out sql))
             {
                 indent=0;
+                return indent;
             }
             sql=sql+" SELECT SCOPE_IDENTITY()";
 			
@@ -237,8 +239,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Removes the trailing comma from each list. Example: the key "TypeName:NVarChar"
             // gives INSERT INTO WB_TopicType(TypeName) VALUES(@TypeName).
-            strColumn = strColumn.Substring(0, strColumn.LastIndexOf(","));
-            strColumnParam = strColumnParam.Substring(0, strColumnParam.LastIndexOf(","));
+            strColumn = strColumn.TrimEnd(',');
+            strColumnParam = strColumnParam.TrimEnd(',');
             if (my_sqlParams.Count > 0)
             {
                 dp = new System.Data.SqlClient.SqlParameter[my_sqlParams.Count];

@@ -183,6 +183,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_UserOrderList, out dp, out sql))
             {
                 indent=0;
+                return indent;
             }
             // SCOPE_IDENTITY() in the same batch returns the id this INSERT created, not one from
             // a trigger. Its numeric result is converted to long.
@@ -215,6 +216,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWB_UserOrderList, out dp, out sql))
             {
                 indent=0;
+                return indent;
             }
             sql=sql+" SELECT SCOPE_IDENTITY()";
 			
@@ -259,8 +261,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             // Drops the trailing comma. Two keys for UserName_nvarchar and OrderStatus_nvarchar
             // give INSERT INTO WB_UserOrderList(UserName_nvarchar,OrderStatus_nvarchar)
             // VALUES(@UserName_nvarchar,@OrderStatus_nvarchar).
-            strColumn = strColumn.Substring(0, strColumn.LastIndexOf(","));
-            strColumnParam = strColumnParam.Substring(0, strColumnParam.LastIndexOf(","));
+            strColumn = strColumn.TrimEnd(',');
+            strColumnParam = strColumnParam.TrimEnd(',');
             if (my_sqlParams.Count > 0)
             {
                 dp = new System.Data.SqlClient.SqlParameter[my_sqlParams.Count];

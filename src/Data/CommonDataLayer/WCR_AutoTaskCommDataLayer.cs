@@ -194,6 +194,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_AutoTask, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY runs in the same batch as the INSERT, so it returns the identity
@@ -236,6 +237,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_AutoTask, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // The identity query is appended to the same batch that runs on the caller's command,
@@ -287,8 +289,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Drops the trailing comma. For example, "Name_nvarchar,Url_nvarchar," becomes
             // "Name_nvarchar,Url_nvarchar".
-            sql_1 = sql_1.Substring(0, sql_1.LastIndexOf(","));
-            sql_2 = sql_2.Substring(0, sql_2.LastIndexOf(","));
+            sql_1 = sql_1.TrimEnd(',');
+            sql_2 = sql_2.TrimEnd(',');
 
             if (list.Count > 0)
             {

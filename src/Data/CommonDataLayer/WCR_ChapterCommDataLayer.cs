@@ -192,6 +192,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_Chapter, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY runs in the same batch as the INSERT, so it returns the identity from
@@ -234,6 +235,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_Chapter, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // Appending to the same batch keeps SCOPE_IDENTITY in the INSERT's scope on the
@@ -282,8 +284,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Drops the trailing comma. For example, "Name_nvarchar,Sort_bigint," becomes
             // "Name_nvarchar,Sort_bigint".
-            sql_1 = sql_1.Substring(0, sql_1.LastIndexOf(","));
-            sql_2 = sql_2.Substring(0, sql_2.LastIndexOf(","));
+            sql_1 = sql_1.TrimEnd(',');
+            sql_2 = sql_2.TrimEnd(',');
 
             if (list.Count > 0)
             {

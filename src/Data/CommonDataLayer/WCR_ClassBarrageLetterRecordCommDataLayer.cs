@@ -222,7 +222,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
            System.Data.SqlClient.SqlParameter[] sqlParams = null;
 
            if (!GetInsertPart(myWCR_ClassBarrageLetterRecord, out sqlParams, out sql))
+           {
                indent = 0L;
+               return indent;
+           }
 
            // SCOPE_IDENTITY() goes in the same batch as the INSERT, so it returns the identity
            // made by this statement and not one made by a trigger or another session.
@@ -267,7 +270,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
            System.Data.SqlClient.SqlParameter[] sqlParams = null;
 
            if (!GetInsertPart(myWCR_ClassBarrageLetterRecord, out sqlParams, out sql))
+           {
                indent = 0L;
+               return indent;
+           }
 
            // The identity query shares the batch with the INSERT, so it reads the id from this
            // insert on the caller's connection.
@@ -329,8 +335,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
            // This drops the trailing comma. For the columns CoursePlanID_bigint and
            // SendInfo_nvarchar it gives "CoursePlanID_bigint,SendInfo_nvarchar".
-           colSql = colSql.Substring(0, colSql.LastIndexOf(","));
-           parSql = parSql.Substring(0, parSql.LastIndexOf(","));
+           colSql = colSql.TrimEnd(',');
+           parSql = parSql.TrimEnd(',');
 
            if (sqlParams.Count > 0)
            {

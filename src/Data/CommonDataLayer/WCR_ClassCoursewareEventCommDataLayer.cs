@@ -198,7 +198,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
            System.Data.SqlClient.SqlParameter[] sqlParams = null;
 
            if (!GetInsertPart(myWCR_ClassCoursewareEvent, out sqlParams, out sql))
+           {
                indent = 0L;
+               return indent;
+           }
 
            // SCOPE_IDENTITY() in the same batch returns the id made by this INSERT and not one
            // made by a trigger or another session.
@@ -242,7 +245,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
            System.Data.SqlClient.SqlParameter[] sqlParams = null;
 
            if (!GetInsertPart(myWCR_ClassCoursewareEvent, out sqlParams, out sql))
+           {
                indent = 0L;
+               return indent;
+           }
 
            sql += " SELECT SCOPE_IDENTITY()";   //取得刚插入记录的自增ID
 
@@ -298,8 +304,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
            // The trailing comma is cut. For example "TeacherID_bigint,EventType_nvarchar," becomes
            // "TeacherID_bigint,EventType_nvarchar".
-           colSql = colSql.Substring(0, colSql.LastIndexOf(","));
-           parSql = parSql.Substring(0, parSql.LastIndexOf(","));
+           colSql = colSql.TrimEnd(',');
+           parSql = parSql.TrimEnd(',');
 
            if (sqlParams.Count > 0)
            {

@@ -180,6 +180,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_ClassNoteRecord, out mySqlParameter, out insertSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY() returns the identity made by this INSERT in the same batch and
 			// scope, so rows added by triggers do not change it.
@@ -223,6 +224,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_ClassNoteRecord, out mySqlParameter, out insertSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// Same batch as the INSERT and on the caller's command, so the returned id belongs to
 			// a row that is not yet committed.
@@ -271,8 +273,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 
 			// Drops the trailing comma, so "A,B," becomes "A,B".
-			keys = keys.Substring(0, keys.LastIndexOf(","));
-			vals = vals.Substring(0, vals.LastIndexOf(","));
+			keys = keys.TrimEnd(',');
+			vals = vals.TrimEnd(',');
 
 			if (listParam.Count > 0)
 			{				

@@ -177,6 +177,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_ClassRoomCameraSystem, out mySqlParameter, out insertSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY() in the same batch returns the id made by this INSERT, not one made
 			// by a trigger.
@@ -219,6 +220,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_ClassRoomCameraSystem, out mySqlParameter, out insertSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			insertSql += " SELECT SCOPE_IDENTITY()";
 			
@@ -266,8 +268,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 				vals += "@" + key[0] + ",";
 			}
 
-			keys = keys.Substring(0, keys.LastIndexOf(","));
-			vals = vals.Substring(0, vals.LastIndexOf(","));
+			keys = keys.TrimEnd(',');
+			vals = vals.TrimEnd(',');
 
 			if (listParam.Count > 0)
 			{				

@@ -174,6 +174,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_Company, out dp, out sql)) 
 			{
 				indent = 0;
+				return indent;
 			}
 
 			// The second statement returns the identity made by this INSERT in this scope. An
@@ -217,6 +218,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_Company, out dp, out sql)) 
 			{
 				indent = 0;
+				return indent;
 			}
 
 			sql += " SELECT SCOPE_IDENTITY()";
@@ -266,11 +268,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 				}
 			}
 			
-			// This strips the trailing comma, so "A,B," becomes "A,B". If every key is the id, the
-			// lists are empty and LastIndexOf returns -1, so Substring throws before the Count
-			// check.
-			myFiledList=myFiledList.Substring(0,myFiledList.LastIndexOf(","));
-			myParamList=myParamList.Substring(0,myParamList.LastIndexOf(","));
+			// This strips the trailing comma, so "A,B," becomes "A,B".
+			myFiledList=myFiledList.TrimEnd(',');
+			myParamList=myParamList.TrimEnd(',');
 
 			if(v.Count>0)
 			{

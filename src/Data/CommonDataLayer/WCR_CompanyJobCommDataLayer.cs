@@ -167,6 +167,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_CompanyJob, out dp, out sql)) 
 			{
 				indent = 0;
+				return indent;
 			}
 
 			// The second statement returns the identity produced in this scope, so inserts made
@@ -209,6 +210,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_CompanyJob, out dp, out sql)) 
 			{
 				indent = 0;
+				return indent;
 			}
 
 			sql += " SELECT SCOPE_IDENTITY()";
@@ -258,10 +260,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 				}
 			}
 			
-			// This strips the trailing comma, so "A,B," becomes "A,B". Empty lists make
-			// LastIndexOf return -1, and Substring throws.
-			myFiledList=myFiledList.Substring(0,myFiledList.LastIndexOf(","));
-			myParamList=myParamList.Substring(0,myParamList.LastIndexOf(","));
+			// This strips the trailing comma, so "A,B," becomes "A,B".
+			myFiledList=myFiledList.TrimEnd(',');
+			myParamList=myParamList.TrimEnd(',');
 
 			if(v.Count>0)
 			{

@@ -161,6 +161,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_CompanyJobPermission, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // The appended SELECT runs in the same batch and scope as the INSERT. ExecuteScalar
@@ -201,6 +202,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_CompanyJobPermission, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -240,8 +242,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             // Drops the trailing comma from both lists. For example, "A,B," becomes "A,B", giving
             // INSERT ...(A,B) VALUES(@A,@B).
-            _sql1 = _sql1.Substring(0, _sql1.LastIndexOf(","));
-            _sql2 = _sql2.Substring(0, _sql2.LastIndexOf(","));
+            _sql1 = _sql1.TrimEnd(',');
+            _sql2 = _sql2.TrimEnd(',');
 
             if (list.Count <= 0)
             {

@@ -194,6 +194,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_CompanyStaff, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // The appended SELECT runs in the same batch and scope, so the scalar result is the
@@ -233,6 +234,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_CompanyStaff, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -273,8 +275,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             // Removes the trailing comma from both lists. For example,
             // "CompanyID_bigint,Name_nvarchar," becomes "CompanyID_bigint,Name_nvarchar", and the
             // values list becomes "@CompanyID_bigint,@Name_nvarchar".
-            _sql1 = _sql1.Substring(0, _sql1.LastIndexOf(","));
-            _sql2 = _sql2.Substring(0, _sql2.LastIndexOf(","));
+            _sql1 = _sql1.TrimEnd(',');
+            _sql2 = _sql2.TrimEnd(',');
 
             if (list.Count <= 0)
             {

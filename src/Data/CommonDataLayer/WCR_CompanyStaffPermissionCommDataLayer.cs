@@ -162,6 +162,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (! r)
             {
                 indent = 0L;
+                return indent;
             }
             
             // The SELECT runs in the same batch as the INSERT. That keeps SCOPE_IDENTITY tied to
@@ -197,6 +198,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!r)
             {
                 indent = 0L;
+                return indent;
             }
             
             sql += " SELECT SCOPE_IDENTITY()";
@@ -228,8 +230,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
             // Removes the trailing comma left by the loop.
-            sqlcolumns = sqlcolumns.Substring(0, sqlcolumns.LastIndexOf(","));
-            sqlvalues = sqlvalues.Substring(0, sqlvalues.LastIndexOf(","));
+            sqlcolumns = sqlcolumns.TrimEnd(',');
+            sqlvalues = sqlvalues.TrimEnd(',');
             if (parameters.Count > 0)
             {
                 dp = new SqlParameter[parameters.Count];

@@ -160,6 +160,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (! r)
             {
                 indent = 0L;
+                return indent;
             }
             
             // Appended to the same batch so SCOPE_IDENTITY reports this INSERT and not inserts
@@ -195,6 +196,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!r)
             {
                 indent = 0L;
+                return indent;
             }
             
             sql += " SELECT SCOPE_IDENTITY()";
@@ -224,8 +226,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
             // Drops the trailing comma from each list.
-            sqlcolumns = sqlcolumns.Substring(0, sqlcolumns.LastIndexOf(","));
-            sqlvalues = sqlvalues.Substring(0, sqlvalues.LastIndexOf(","));
+            sqlcolumns = sqlcolumns.TrimEnd(',');
+            sqlvalues = sqlvalues.TrimEnd(',');
             if (parameters.Count > 0)
             {
                 dp = new SqlParameter[parameters.Count];

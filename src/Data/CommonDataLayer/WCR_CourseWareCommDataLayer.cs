@@ -196,9 +196,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             SqlParameter[] dp = null;
             if (!GetInsertPart(myWCR_CourseWare, out dp, out strInsert))
             {
-                // On this path strInsert is still empty, so execution goes on and runs only the
-                // SELECT SCOPE_IDENTITY() statement.
                 indent = 0;
+                return indent;
             }
 
             // Appended to the same batch so SCOPE_IDENTITY() reads the identity created by this
@@ -237,6 +236,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_CourseWare, out dp, out strInsert))
             {
                 indent = 0;
+                return indent;
             }
             strInsert += " SELECT SCOPE_IDENTITY()";
             DbClass dbc = new DbClass();
@@ -272,10 +272,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
 
             }
-            // If no column other than ID_bigint was collected, LastIndexOf returns -1 and
-            // Substring throws before the icmd.Count check below is reached.
-            field = field.Substring(0, field.LastIndexOf(","));
-            val = val.Substring(0, val.LastIndexOf(","));
+            field = field.TrimEnd(',');
+            val = val.TrimEnd(',');
 
             if (icmd.Count > 0)
             {

@@ -167,9 +167,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             SqlParameter[] dp = null;
             if (!GetInsertPart(myWCR_CourseWareHtmlAnli, out dp, out strInsert))
             {
-                // The statement stays empty, so only SELECT SCOPE_IDENTITY() runs, and indent is
-                // overwritten by its result.
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY() sits in the same batch, so it returns the identity from this INSERT
@@ -207,6 +206,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_CourseWareHtmlAnli, out dp, out strInsert))
             {
                 indent = 0;
+                return indent;
             }
             strInsert += " SELECT SCOPE_IDENTITY()";
             DbClass dbc = new DbClass();
@@ -242,10 +242,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
 
             }
-            // When every key is ID_bigint or the collection is empty, LastIndexOf(",") is -1 and
-            // Substring throws before icmd.Count is checked.
-            field = field.Substring(0, field.LastIndexOf(","));
-            val = val.Substring(0, val.LastIndexOf(","));
+            field = field.TrimEnd(',');
+            val = val.TrimEnd(',');
 
             if (icmd.Count > 0)
             {

@@ -169,9 +169,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sql = null;
             SqlParameter[] dp = null;
-            // A failed build only zeroes indent and does not stop the method. Execution continues
-            // with whatever sql and dp the builder left behind.
-            if (!GetInsertPart(myWCR_CourseWareHtml, out dp, out sql)) { indent = 0; }
+            if (!GetInsertPart(myWCR_CourseWareHtml, out dp, out sql)) { indent = 0; return indent; }
             // The SELECT is appended to the same batch so that SCOPE_IDENTITY returns the identity
             // created by this INSERT, not one created by a trigger or another session.
             sql += " SELECT SCOPE_IDENTITY()";
@@ -204,7 +202,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sql = null;
             SqlParameter[] dp = null;
-            if (!GetInsertPart(myWCR_CourseWareHtml, out dp, out sql)) { indent = 0; }
+            if (!GetInsertPart(myWCR_CourseWareHtml, out dp, out sql)) { indent = 0; return indent; }
             sql += " SELECT SCOPE_IDENTITY()";
             DbClass dbc = new DbClass();
             // Unlike the transactional ExecuteNoQuery call, the command is passed last here.
@@ -241,10 +239,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     sqlValue += "@" + itemSet[0] + ",";
                 }
             }
-            // This trims the trailing comma. If every key was ID_bigint or none exist, LastIndexOf
-            // returns -1 and Substring throws before the Count check below is reached.
-            sqlField = sqlField.Substring(0, sqlField.LastIndexOf(","));
-            sqlValue = sqlValue.Substring(0, sqlValue.LastIndexOf(","));
+            // This trims the trailing comma.
+            sqlField = sqlField.TrimEnd(',');
+            sqlValue = sqlValue.TrimEnd(',');
             if (myArrayList.Count > 0)
             {
                 dp = new SqlParameter[myArrayList.Count];

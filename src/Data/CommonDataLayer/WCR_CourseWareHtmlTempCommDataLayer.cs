@@ -160,9 +160,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sql = null;
             SqlParameter[] dp = null;
-            // On a build failure indent is set to 0, but the method still goes on to execute the
-            // incomplete SQL.
-            if (!GetInsertPart(myWCR_CourseWareHtmlTemp, out dp, out sql)) { indent = 0; }
+            if (!GetInsertPart(myWCR_CourseWareHtmlTemp, out dp, out sql)) { indent = 0; return indent; }
             // Batched with the INSERT so that SCOPE_IDENTITY is confined to this statement's scope
             // and ignores identities from triggers.
             sql += " SELECT SCOPE_IDENTITY()";
@@ -193,7 +191,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sql = null;
             SqlParameter[] dp = null;
-            if (!GetInsertPart(myWCR_CourseWareHtmlTemp, out dp, out sql)) { indent = 0; }
+            if (!GetInsertPart(myWCR_CourseWareHtmlTemp, out dp, out sql)) { indent = 0; return indent; }
             sql += " SELECT SCOPE_IDENTITY()";
             DbClass dbc = new DbClass();
             // The transactional ExecuteScalar takes the command after the parameters, while
@@ -229,10 +227,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     sqlValue += "@" + itemSet[0] + ",";
                 }
             }
-            // If no non-ID key exists, LastIndexOf returns -1 and Substring throws, so the false
-            // branch below is not reached for empty input.
-            sqlField = sqlField.Substring(0, sqlField.LastIndexOf(","));
-            sqlValue = sqlValue.Substring(0, sqlValue.LastIndexOf(","));
+            sqlField = sqlField.TrimEnd(',');
+            sqlValue = sqlValue.TrimEnd(',');
             if (myArrayList.Count > 0)
             {
                 dp = new SqlParameter[myArrayList.Count];

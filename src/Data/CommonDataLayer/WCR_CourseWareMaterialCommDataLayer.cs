@@ -183,6 +183,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_CourseWareMaterial, out dp, out sql))
             {
                indent = 0;
+               return indent;
    
             }
             sql += " SELECT SCOPE_IDENTITY()";
@@ -218,6 +219,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_CourseWareMaterial, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -247,10 +249,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 strCol += word[0] + ",";
                 strVal += "@" + word[0] + ",";
             }
-            // The trailing comma is removed here. If only ID_bigint was present, strCol is empty,
-            // LastIndexOf returns -1 and Substring throws before the count check below is reached.
-            strCol = strCol.Substring(0, strCol.LastIndexOf(","));
-            strVal = strVal.Substring(0, strVal.LastIndexOf(",")); 
+            // The trailing comma is removed here.
+            strCol = strCol.TrimEnd(',');
+            strVal = strVal.TrimEnd(','); 
             if (parms.Count > (int) 0)
             {
                 dp = new SqlParameter[parms.Count];

@@ -184,6 +184,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_CourseWarePPTQuestion, out dp, out sql))
             {
                indent = 0;
+               return indent;
    
             }
             sql += " SELECT SCOPE_IDENTITY()";
@@ -219,6 +220,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_CourseWarePPTQuestion, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -250,9 +252,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 strCol += word[0] + ",";
                 strVal += "@" + word[0] + ",";
             }
-            // When every key was the id, strCol is empty here and Substring(0, -1) throws.
-            strCol = strCol.Substring(0, strCol.LastIndexOf(","));
-            strVal = strVal.Substring(0, strVal.LastIndexOf(",")); 
+            strCol = strCol.TrimEnd(',');
+            strVal = strVal.TrimEnd(','); 
             if (parms.Count > (int) 0)
             {
                 dp = new SqlParameter[parms.Count];

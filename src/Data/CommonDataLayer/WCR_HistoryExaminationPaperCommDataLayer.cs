@@ -202,6 +202,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_HistoryExaminationPaper, out paraArray, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY() runs in the same batch, so it yields the identity created by this
             // INSERT. Identities created by triggers in other scopes are not returned.
@@ -251,6 +252,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_HistoryExaminationPaper, out paraArray, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += (" SELECT SCOPE_IDENTITY()");
 
@@ -306,8 +308,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             // Drops the trailing comma. For example, "Title_nvarchar,TotalScore_int," becomes
             // "Title_nvarchar,TotalScore_int".
-            sqlColomn = sqlColomn.Substring(0, sqlColomn.LastIndexOf(","));
-            sqlParameters = sqlParameters.Substring(0, sqlParameters.LastIndexOf(","));
+            sqlColomn = sqlColomn.TrimEnd(',');
+            sqlParameters = sqlParameters.TrimEnd(',');
 
             if (dbPara.Count > 0)
             {

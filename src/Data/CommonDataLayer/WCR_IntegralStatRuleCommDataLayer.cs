@@ -173,10 +173,12 @@ using Ixdarix.WebBase.Components;
 			string sql = null;
 			SqlParameter[] dp = null;
 			if (!GetInsertPart(myWCR_IntegralStatRule, out dp, out sql))
+			{
 				 indent= 0;
+				 return indent;
+			}
 			
-			 // This returns the identity of the row just inserted in this batch. If the insert
-			 // part failed, the batch is only the SELECT, and converting the DBNull result throws.
+			 // This returns the identity of the row just inserted in this batch.
 			 sql += " SELECT SCOPE_IDENTITY()";
 			 object DPobj = new DbClass().ExecuteScalar(sql, dp);
 			 indent=Convert.ToInt64(DPobj);
@@ -211,7 +213,10 @@ using Ixdarix.WebBase.Components;
 			string sql = null;
 			SqlParameter[] dp = null;
 			if (!GetInsertPart(myWCR_IntegralStatRule, out dp, out sql))
+			{
 				 indent= 0;
+				 return indent;
+			}
 
 			 sql += " SELECT SCOPE_IDENTITY()";
 			 // Runs on the caller's command, so the identity belongs to the caller's session and
@@ -252,10 +257,8 @@ using Ixdarix.WebBase.Components;
                  sqlTemp1 += adss[0] + ",";
                  sqlTemp2 += "@" + adss[0] + ",";
             }
-            // With no columns other than the id, there is no comma to find, and Substring(0, -1)
-            // throws.
-            sqlTemp1 = sqlTemp1.Substring(0, sqlTemp1.LastIndexOf(','));
-            sqlTemp2 = sqlTemp2.Substring(0, sqlTemp2.LastIndexOf(','));
+            sqlTemp1 = sqlTemp1.TrimEnd(',');
+            sqlTemp2 = sqlTemp2.TrimEnd(',');
 
             if (AddParams.Count > 0)
             {

@@ -152,6 +152,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_IntegralStatRuleDetail, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY() runs in the same batch as the INSERT, so it returns this insert's
             // identity and not one made by a trigger.
@@ -185,6 +186,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_IntegralStatRuleDetail, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -216,10 +218,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 valstr += "@" + kv[0] + ",";
             }
 
-            // If every key was ID_bigint, or there were no keys, LastIndexOf returns -1 and
-            // Substring throws here, before the Count check below is reached.
-            keystr = keystr.Substring(0, keystr.LastIndexOf(","));
-            valstr = valstr.Substring(0, valstr.LastIndexOf(","));
+            keystr = keystr.TrimEnd(',');
+            valstr = valstr.TrimEnd(',');
             if (list_dp.Count > 0)
             {
                 dp = new SqlParameter[list_dp.Count];

@@ -192,9 +192,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!getSql)
 			{
 				indent= 0;
+				return indent;
 			}
-			// When GetInsertPart gives false, sql and dp are empty, so the batch holds only the
-			// SELECT and the returned value comes from that alone.
 			sql+=" SELECT SCOPE_IDENTITY()";
 
 			DbClass objdb = new DbClass();
@@ -225,6 +224,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!getSql)
 			{
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 
@@ -275,10 +275,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
 			}
 
-			// Cuts the trailing comma; if no column was collected, LastIndexOf returns -1 and
-			// Substring throws before the count test below.
-			strInsertField = strInsertField.Substring(0, strInsertField.LastIndexOf(","));
-			strInsertValue = strInsertValue.Substring(0, strInsertValue.LastIndexOf(","));
+			strInsertField = strInsertField.TrimEnd(',');
+			strInsertValue = strInsertValue.TrimEnd(',');
 
 			if (list.Count > 0)
 			{

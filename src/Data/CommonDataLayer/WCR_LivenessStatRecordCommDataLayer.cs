@@ -162,6 +162,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_LivenessStatRecord, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // Appending SCOPE_IDENTITY() to the same batch returns the identity made by this
             // INSERT in this scope, and not one made by a trigger.
@@ -195,6 +196,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_LivenessStatRecord, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -227,10 +229,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 valstr += "@" + kv[0] + ",";
             }
 
-            // When the only key is ID_bigint or there are no keys, LastIndexOf gives -1 and
-            // Substring throws. The Count > 0 check below is never reached for that case.
-            keystr = keystr.Substring(0, keystr.LastIndexOf(","));
-            valstr = valstr.Substring(0, valstr.LastIndexOf(","));
+            keystr = keystr.TrimEnd(',');
+            valstr = valstr.TrimEnd(',');
             if (list_dp.Count > 0)
             {
                 dp = new SqlParameter[list_dp.Count];

@@ -180,6 +180,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_LivenessStatRule, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // The identity query is sent in the same batch as the INSERT. SCOPE_IDENTITY then
             // reports the row this statement just added, not one added by a trigger or by another
@@ -222,6 +223,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_LivenessStatRule, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -262,8 +264,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Cuts off the trailing comma. For example, "A,B," becomes "A,B" and "@A,@B," becomes
             // "@A,@B".
-            columns = columns.Substring(0, columns.LastIndexOf(","));
-            values = values.Substring(0, values.LastIndexOf(","));
+            columns = columns.TrimEnd(',');
+            values = values.TrimEnd(',');
             if (myDp.Count > 0)
             {
                 dp = new SqlParameter[myDp.Count];

@@ -171,6 +171,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_LivenessStatRuleDetail, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp));
@@ -209,6 +210,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_LivenessStatRuleDetail, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // The identity query goes in the same batch as the INSERT, so it reports the row this
             // statement created.
@@ -249,8 +251,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
             // Cuts off the trailing comma, so "A,B," becomes "A,B".
-            columns = columns.Substring(0, columns.LastIndexOf(","));
-            values = values.Substring(0, values.LastIndexOf(","));
+            columns = columns.TrimEnd(',');
+            values = values.TrimEnd(',');
             if (myDp.Count > 0)
             {
                 dp = new SqlParameter[myDp.Count];

@@ -209,8 +209,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!getSql)
 			{
 				indent= 0;
+				return indent;
 			}
-			// When GetInsertPart gives false, sql and dp are empty, so only the SELECT runs.
 			sql+=" SELECT SCOPE_IDENTITY()";
 
 			DbClass objdb = new DbClass();
@@ -241,6 +241,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!getSql)
 			{
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 
@@ -289,10 +290,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
 			}
 
-			// If every pair was the id, LastIndexOf returns -1 and Substring throws before the
-			// count test below.
-			strInsertField = strInsertField.Substring(0, strInsertField.LastIndexOf(","));
-			strInsertValue = strInsertValue.Substring(0, strInsertValue.LastIndexOf(","));
+			strInsertField = strInsertField.TrimEnd(',');
+			strInsertValue = strInsertValue.TrimEnd(',');
 
 			if (list.Count > 0)
 			{

@@ -173,8 +173,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!getSql)
 			{
 				indent= 0;
+				return indent;
 			}
-			// When GetInsertPart gives false, sql and dp are empty, so only the SELECT runs.
 			sql+=" SELECT SCOPE_IDENTITY()";
 
 			DbClass objdb = new DbClass();
@@ -205,6 +205,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!getSql)
 			{
 				indent = 0;
+				return indent;
 			}
 			sql += " SELECT SCOPE_IDENTITY()";
 
@@ -253,10 +254,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
 			}
 
-			// If no column was collected, LastIndexOf returns -1 and Substring throws before the
-			// count test below.
-			strInsertField = strInsertField.Substring(0, strInsertField.LastIndexOf(","));
-			strInsertValue = strInsertValue.Substring(0, strInsertValue.LastIndexOf(","));
+			strInsertField = strInsertField.TrimEnd(',');
+			strInsertValue = strInsertValue.TrimEnd(',');
 
 			if (list.Count > 0)
 			{

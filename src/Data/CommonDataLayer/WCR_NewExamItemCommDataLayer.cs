@@ -171,6 +171,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_NewExamItem, out dp, out commandText))
             {
                indent = 0;
+               return indent;
             }
             // SCOPE_IDENTITY is sent in the same batch, so it returns the identity created by this
             // insert and not one made by a trigger or another session. It comes back as a decimal,
@@ -207,6 +208,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_NewExamItem, out dp, out commandText))
             {
                indent = 0;
+               return indent;
             }
             commandText += " SELECT SCOPE_IDENTITY()";
             // The scalar is read through the caller's command, so the new number belongs to that
@@ -248,8 +250,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Removes the trailing comma, for example "QuestionID_bigint,Score_float," becomes
             // "QuestionID_bigint,Score_float".
-            fieldName = fieldName.Substring(0, fieldName.LastIndexOf(","));
-            fieldValue = fieldValue.Substring(0, fieldValue.LastIndexOf(","));
+            fieldName = fieldName.TrimEnd(',');
+            fieldValue = fieldValue.TrimEnd(',');
             if (parameters.Count > 0)
             {
                 dp = new SqlParameter[parameters.Count];

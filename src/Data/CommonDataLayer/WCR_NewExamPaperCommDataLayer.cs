@@ -188,6 +188,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_NewExamPaper, out dp, out commandText))
             {
                indent = 0;
+               return indent;
             }
             // Appending SCOPE_IDENTITY to the insert batch returns the number this insert
             // generated, scoped to this statement.
@@ -226,6 +227,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_NewExamPaper, out dp, out commandText))
             {
                indent = 0;
+               return indent;
             }
             commandText += " SELECT SCOPE_IDENTITY()";
             // The identity is read in the caller's scope, so it belongs to this insert even inside
@@ -267,8 +269,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // Drops the trailing comma left by the loop, for example
             // "Name_nvarchar,ItemCount_int," becomes "Name_nvarchar,ItemCount_int".
-            fieldName = fieldName.Substring(0, fieldName.LastIndexOf(","));
-            fieldValue = fieldValue.Substring(0, fieldValue.LastIndexOf(","));
+            fieldName = fieldName.TrimEnd(',');
+            fieldValue = fieldValue.TrimEnd(',');
             if (parameters.Count > 0)
             {
                 dp = new SqlParameter[parameters.Count];

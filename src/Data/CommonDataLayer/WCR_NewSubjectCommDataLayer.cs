@@ -117,6 +117,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			SqlParameter[] parameters = null;
 			if (!GetInsertPart(myWCR_NewSubject, out parameters, out strSql)){
 				indent=0;
+				return indent;
 			}
 				// SCOPE_IDENTITY() is appended to the same batch, so it returns the identity made
 				// by this INSERT and not one made by a trigger.
@@ -141,6 +142,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			SqlParameter[] parameters = null;
 			if (!GetInsertPart(myWCR_NewSubject, out parameters, out strSql)){
 				indent=0;
+				return indent;
 			}
 			strSql += " SELECT SCOPE_IDENTITY()";
 			indent=Convert.ToInt64(new DbClass().ExecuteScalar(strSql, parameters,sqlCmd));
@@ -171,11 +173,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 					value += "@" + nameTypeItems[0] + ",";
 				}
 			}
-			// This trims the trailing comma, for example "A,B," becomes "A,B". If no column
-			// besides ID_bigint is present, LastIndexOf returns -1 and Substring throws before the
-			// count check below is reached.
-			field = field.Substring(0, field.LastIndexOf(","));
-			value = value.Substring(0, value.LastIndexOf(","));
+			// This trims the trailing comma, for example "A,B," becomes "A,B".
+			field = field.TrimEnd(',');
+			value = value.TrimEnd(',');
 			if (sqlParameterList.Count > 0) {
 				dp = new SqlParameter[sqlParameterList.Count];
 				sqlParameterList.CopyTo(dp);

@@ -134,9 +134,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer{
         
         /// <summary>
         /// Appends SCOPE_IDENTITY() to the insert so the new identity comes back in the same batch
-        /// and scope. When GetInsertPart fails, sql is empty and dp null, so only "SELECT
-        /// SCOPE_IDENTITY()" runs and the result is converted from DBNull; the indent = 0
-        /// assignment is then overwritten.
+        /// and scope.
         /// </summary>
         public long Insert(WCR_OnLineVideo myWCR_OnLineVideo, out long indent)
         {
@@ -144,6 +142,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer{
             SqlParameter[] dp = null;
             if (!GetInsertPart(myWCR_OnLineVideo, out dp, out sql)) {
                 indent = 0;
+                return indent;
             }
             
             sql += " SELECT SCOPE_IDENTITY()";
@@ -172,6 +171,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer{
             SqlParameter[] dp = null;
             if (!GetInsertPart(myWCR_OnLineVideo, out dp, out sql)) {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -197,10 +197,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer{
                     sqlParamList += "@" + keys[0] + ",";
                 }
             }
-            // Trims the trailing comma. When every key was ID_bigint, or there were none,
-            // LastIndexOf returns -1 and Substring throws before the lp.Count check is reached.
-            sqlFieldList = sqlFieldList.Substring(0, sqlFieldList.LastIndexOf(","));
-            sqlParamList = sqlParamList.Substring(0, sqlParamList.LastIndexOf(","));
+            // Trims the trailing comma.
+            sqlFieldList = sqlFieldList.TrimEnd(',');
+            sqlParamList = sqlParamList.TrimEnd(',');
             if (lp.Count > 0) {
                 dp = new SqlParameter[lp.Count];
                 lp.CopyTo(dp);

@@ -116,6 +116,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			SqlParameter[] parameters = null;
 			if (!GetInsertPart(myWCR_OneClassStat, out parameters, out strSql)){
 				indent=0;
+				return indent;
 			}
 				// The same batch returns SCOPE_IDENTITY(), and Convert.ToInt64 turns its numeric
 				// result into the new key.
@@ -140,6 +141,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			SqlParameter[] parameters = null;
 			if (!GetInsertPart(myWCR_OneClassStat, out parameters, out strSql)){
 				indent=0;
+				return indent;
 			}
 			strSql += " SELECT SCOPE_IDENTITY()";
 			indent=Convert.ToInt64(new DbClass().ExecuteScalar(strSql, parameters,sqlCmd));
@@ -168,9 +170,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 					value += "@" + nameTypeItems[0] + ",";
 				}
 			}
-			// If ID_bigint is the only entry, LastIndexOf gives -1 and Substring throws.
-			field = field.Substring(0, field.LastIndexOf(","));
-			value = value.Substring(0, value.LastIndexOf(","));
+			field = field.TrimEnd(',');
+			value = value.TrimEnd(',');
 			if (sqlParameterList.Count > 0) {
 				dp = new SqlParameter[sqlParameterList.Count];
 				sqlParameterList.CopyTo(dp);

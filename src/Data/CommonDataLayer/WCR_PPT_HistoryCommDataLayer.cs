@@ -202,11 +202,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string BosSql = null;
             SqlParameter[] dp = null;
 
-            // If GetInsertPart fails, indent is set to 0 but is then overwritten below, because
-            // the SELECT still runs with an empty INSERT.
             if (!GetInsertPart(myWCR_PPT_History, out dp, out BosSql))
             {
                 indent = 0;
+                return indent;
             }
 
             // The identity is read in the same batch as the INSERT so that SCOPE_IDENTITY() sees
@@ -257,6 +256,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_PPT_History, out dp, out BosSql))
             {
                 indent = 0;
+                return indent;
             }
 
             // Keep this appended to the same statement as the INSERT; in a separate batch,
@@ -321,10 +321,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     mParams += ("@" + b[0] + ",");
                 }
             }
-            // When only the key is present, both strings are empty. LastIndexOf then gives -1 and
-            // Substring throws, so the Count check below never returns false.
-            mCloumn = mCloumn.Substring(0, mCloumn.LastIndexOf(","));
-            mParams = mParams.Substring(0, mParams.LastIndexOf(","));
+            // When only the key is present, both strings are empty.
+            mCloumn = mCloumn.TrimEnd(',');
+            mParams = mParams.TrimEnd(',');
 
             if (myDb.Count > 0)
             {

@@ -109,8 +109,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer{
         
         /// <summary>
         /// SCOPE_IDENTITY() runs in the same batch, so it returns this insert's identity and not
-        /// one from a trigger. If building the insert fails, only the SELECT runs and converting
-        /// its DBNull result fails.
+        /// one from a trigger.
         /// </summary>
         public long Insert(WCR_PermissionBagCategory myWCR_PermissionBagCategory, out long indent)
         {
@@ -118,6 +117,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer{
             SqlParameter[] dp = null;
             if (!GetInsertPart(myWCR_PermissionBagCategory, out dp, out sql)) {
                 indent = 0;
+                return indent;
             }
             
             sql += " SELECT SCOPE_IDENTITY()";
@@ -146,6 +146,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer{
             SqlParameter[] dp = null;
             if (!GetInsertPart(myWCR_PermissionBagCategory, out dp, out sql)) {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -171,10 +172,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer{
                     sqlParamList += "@" + keys[0] + ",";
                 }
             }
-            // With no non-key fields, LastIndexOf gives -1 and Substring throws, so the later
-            // false return is not reached in that case.
-            sqlFieldList = sqlFieldList.Substring(0, sqlFieldList.LastIndexOf(","));
-            sqlParamList = sqlParamList.Substring(0, sqlParamList.LastIndexOf(","));
+            sqlFieldList = sqlFieldList.TrimEnd(',');
+            sqlParamList = sqlParamList.TrimEnd(',');
             if (lp.Count > 0) {
                 dp = new SqlParameter[lp.Count];
                 lp.CopyTo(dp);

@@ -168,6 +168,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_PermissionBag, out parameter, out query))
 			{
 				indent = 0;
+				return indent;
 			}
 			// This is sent in the same batch so SCOPE_IDENTITY returns the ID made by this INSERT,
 			// not one made by a trigger or another session. The value comes back as a decimal, so
@@ -203,6 +204,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_PermissionBag, out parameter, out query))
 			{
 				indent = 0;
+				return indent;
 			}
 			query += " SELECT SCOPE_IDENTITY()";
 			// The caller's command is used, so the insert and the identity read join any
@@ -240,8 +242,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 			// These calls trim the trailing comma from the column list and the value list, so both
 			// stay in the same order and line up one to one.
-			f = f.Substring(0, f.LastIndexOf(","));
-			d = d.Substring(0, d.LastIndexOf(","));
+			f = f.TrimEnd(',');
+			d = d.TrimEnd(',');
 			if (aSqlPara.Count > 0)
 			{
 				dp = new System.Data.SqlClient.SqlParameter[aSqlPara.Count];

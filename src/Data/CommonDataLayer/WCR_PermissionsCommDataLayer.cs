@@ -162,6 +162,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_Permissions, out parameter, out query))
 			{
 				indent = 0;
+				return indent;
 			}
 			// This runs in the same batch so SCOPE_IDENTITY gives this insert's identity and not a
 			// trigger's. The decimal result is converted to long.
@@ -196,6 +197,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_Permissions, out parameter, out query))
 			{
 				indent = 0;
+				return indent;
 			}
 			query += " SELECT SCOPE_IDENTITY()";
 			// Runs on the caller's command, so it shares that command's connection and
@@ -230,8 +232,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 			// The trailing commas are trimmed so the column list and the @value list match
 			// position by position.
-			f = f.Substring(0, f.LastIndexOf(","));
-			d = d.Substring(0, d.LastIndexOf(","));
+			f = f.TrimEnd(',');
+			d = d.TrimEnd(',');
 			if (aSqlPara.Count > 0)
 			{
 				dp = new System.Data.SqlClient.SqlParameter[aSqlPara.Count];

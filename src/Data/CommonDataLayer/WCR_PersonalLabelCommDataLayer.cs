@@ -212,12 +212,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string BosSql = null;
             SqlParameter[] dp = null;
 
-            // If GetInsertPart fails, indent is set to 0 but execution still continues. The sql
-            // string then stays empty, and only " SELECT SCOPE_IDENTITY()" is executed with null
-            // parameters.
             if (!GetInsertPart(myWCR_PersonalLabel, out dp, out BosSql))
             {
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY() runs in the same batch, so it returns the identity created by this
@@ -269,6 +267,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_PersonalLabel, out dp, out BosSql))
             {
                 indent = 0;
+                return indent;
             }
 
             // This appended SELECT must stay in the same batch as the INSERT. If it were sent as a
@@ -334,10 +333,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     mParams += ("@" + b[0] + ",");
                 }
             }
-            // If no non-key fields were added, LastIndexOf returns -1 and Substring throws before
-            // the Count check below is reached.
-            mCloumn = mCloumn.Substring(0, mCloumn.LastIndexOf(","));
-            mParams = mParams.Substring(0, mParams.LastIndexOf(","));
+            mCloumn = mCloumn.TrimEnd(',');
+            mParams = mParams.TrimEnd(',');
 
             if (myDb.Count > 0)
             {

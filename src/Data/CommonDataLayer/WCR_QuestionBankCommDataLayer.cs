@@ -221,11 +221,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string strSql = null;
             SqlParameter[] dbp;
-            // If no statement was built, indent is set to 0 but execution still continues. The
-            // SELECT below then runs on an empty or unfinished SQL string.
             if (!GetInsertPart(myWCR_QuestionBank, out dbp, out strSql))
             {
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY is sent in the same batch as the INSERT, so it returns the identity
@@ -273,6 +272,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_QuestionBank, out dbp, out strSql))
             {
                 indent = 0;
+                return indent;
             }
 
             strSql += " SELECT SCOPE_IDENTITY()";
@@ -322,10 +322,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
 
-            // Removes the trailing comma, turning "A,B," into "A,B". If every key was ID_bigint,
-            // LastIndexOf returns -1 and Substring throws before the count check below runs.
-            hdrStr = hdrStr.Substring(0, hdrStr.LastIndexOf(","));
-            valueStr = valueStr.Substring(0, valueStr.LastIndexOf(","));
+            // Removes the trailing comma, turning "A,B," into "A,B".
+            hdrStr = hdrStr.TrimEnd(',');
+            valueStr = valueStr.TrimEnd(',');
 
             if (dbpList.Count > 0)
             {

@@ -210,11 +210,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string strSql = null;
             SqlParameter[] dbp;
-            // On failure only indent is reset, and execution continues to ExecuteScalar with the
-            // incomplete SQL.
             if (!GetInsertPart(myWCR_QuestionsRule, out dbp, out strSql))
             {
                 indent = 0;
+                return indent;
             }
 
             // Sent in the same batch as the INSERT so that SCOPE_IDENTITY returns that INSERT's
@@ -258,6 +257,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_QuestionsRule, out dbp, out strSql))
             {
                 indent = 0;
+                return indent;
             }
 
             strSql += " SELECT SCOPE_IDENTITY()";
@@ -304,10 +304,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 }
             }
 
-            // Trims the trailing comma from the column and value lists. If no non-key pair exists,
-            // LastIndexOf is -1 and this throws.
-            hdrStr = hdrStr.Substring(0, hdrStr.LastIndexOf(","));
-            valueStr = valueStr.Substring(0, valueStr.LastIndexOf(","));
+            // Trims the trailing comma from the column and value lists.
+            hdrStr = hdrStr.TrimEnd(',');
+            valueStr = valueStr.TrimEnd(',');
 
             if (dbpList.Count > 0)
             {

@@ -107,10 +107,11 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sql = null;
             SqlParameter[] dp = null;
-            // When no statement is built, indent is set to 0 but the method still goes on to
-            // execute, appending the identity select to an empty sql.
             if (!GetInsertPart(myWCR_QuestionsRuleItems, out dp, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             // SCOPE_IDENTITY() returns the identity generated in the same batch, so the new id
             // comes back from the one ExecuteScalar call.
             sql += " SELECT SCOPE_IDENTITY()";
@@ -133,7 +134,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             SqlParameter[] dp = null;
             if (!GetInsertPart(myWCR_QuestionsRuleItems, out dp, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
             return indent;
@@ -159,10 +163,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 fields += tmp[0] + ",";
                 params1 += "@" + tmp[0] + ",";
             }
-            // Drops the trailing comma. With no fields LastIndexOf returns -1 and Substring
-            // throws, so the Count check below is reached only when at least one field was added.
-            fields = fields.Substring(0, fields.LastIndexOf(","));
-            params1 = params1.Substring(0, params1.LastIndexOf(","));
+            // Drops the trailing comma.
+            fields = fields.TrimEnd(',');
+            params1 = params1.TrimEnd(',');
             if (paramList.Count > 0)
             {
                 dp = new SqlParameter[paramList.Count];

@@ -98,10 +98,11 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sql = null;
             SqlParameter[] dp = null;
-            // When no fields exist indent is set to 0, but execution continues with an sql
-            // containing only the identity select.
             if (!GetInsertPart(myWCR_RoomEvaluationTag, out dp, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             // The identity select runs in the same batch as the insert, so SCOPE_IDENTITY() sees
             // the new row's id.
             sql += " SELECT SCOPE_IDENTITY()";
@@ -124,7 +125,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             SqlParameter[] dp = null;
             if (!GetInsertPart(myWCR_RoomEvaluationTag, out dp, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
             return indent;
@@ -149,9 +153,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 fields += tmp[0] + ",";
                 params1 += "@" + tmp[0] + ",";
             }
-            // Fails with an exception if every key was the id, because LastIndexOf gives -1.
-            fields = fields.Substring(0, fields.LastIndexOf(","));
-            params1 = params1.Substring(0, params1.LastIndexOf(","));
+            fields = fields.TrimEnd(',');
+            params1 = params1.TrimEnd(',');
             if (paramList.Count > 0)
             {
                 dp = new SqlParameter[paramList.Count];

@@ -192,6 +192,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SchoolClassExercisesDetailed, out dp, out strSQL))
 			{
 				 indent = 0;
+				 return indent;
 			}
 
 			strSQL = strSQL + " SELECT SCOPE_IDENTITY()";
@@ -228,6 +229,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SchoolClassExercisesDetailed, out dp, out strSQL))
 			{
 				 indent = 0;
+				 return indent;
 			}
 
 			strSQL = strSQL + " SELECT SCOPE_IDENTITY()";
@@ -266,10 +268,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 values += "@" + temp[0] + ",";
             }
 
-            // This trims the trailing comma, so "A,B," becomes "A,B". With no columns LastIndexOf
-            // returns -1 and Substring throws before the count check below runs.
-            fields = fields.Substring(0,fields.LastIndexOf(","));
-            values = values.Substring(0,values.LastIndexOf(","));
+            // This trims the trailing comma, so "A,B," becomes "A,B".
+            fields = fields.TrimEnd(',');
+            values = values.TrimEnd(',');
 
             if (listSqlPara.Count > 0)
             {

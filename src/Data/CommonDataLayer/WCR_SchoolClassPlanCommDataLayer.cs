@@ -191,6 +191,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SchoolClassPlan, out dp, out strSQL))
 			{
 				 indent = 0;
+				 return indent;
 			}
 
 			// SCOPE_IDENTITY in the same batch returns the identity created by this insert only,
@@ -229,6 +230,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SchoolClassPlan, out dp, out strSQL))
 			{
 				 indent = 0;
+				 return indent;
 			}
 
 			strSQL = strSQL + " SELECT SCOPE_IDENTITY()";
@@ -264,10 +266,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 values += "@" + temp[0] + ",";
             }
 
-            // This strips the trailing comma. If no column remains, LastIndexOf returns -1 and
-            // Substring throws before the count check.
-            fields = fields.Substring(0,fields.LastIndexOf(","));
-            values = values.Substring(0,values.LastIndexOf(","));
+            // This strips the trailing comma.
+            fields = fields.TrimEnd(',');
+            values = values.TrimEnd(',');
 
             if (listSqlPara.Count > 0)
             {

@@ -180,6 +180,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_SchoolClassPlanCourse, out myParameters, out insertSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			insertSql += " SELECT SCOPE_IDENTITY()";
 			indent = Convert.ToInt64(new DbClass().ExecuteScalar(insertSql, myParameters));
@@ -208,6 +209,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_SchoolClassPlanCourse, out myParameters, out insertSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			insertSql += " SELECT SCOPE_IDENTITY()";
 			indent = Convert.ToInt64(new DbClass().ExecuteScalar(insertSql, myParameters, sqlCmd));
@@ -245,8 +247,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
 			// Trims the final trailing comma from both lists. The column order and the parameter
 			// order stay aligned because both are built in the same pass.
-			myColumns = myColumns.Substring(0, myColumns.LastIndexOf(","));
-			myValues = myValues.Substring(0, myValues.LastIndexOf(","));
+			myColumns = myColumns.TrimEnd(',');
+			myValues = myValues.TrimEnd(',');
 
 			if (paraList.Count > 0)
 			{

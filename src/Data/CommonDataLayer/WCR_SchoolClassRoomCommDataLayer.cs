@@ -168,6 +168,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_SchoolClassRoom, out myParameters, out insertSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			insertSql += " SELECT SCOPE_IDENTITY()";
 			indent = Convert.ToInt64(new DbClass().ExecuteScalar(insertSql, myParameters));
@@ -193,6 +194,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_SchoolClassRoom, out myParameters, out insertSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			insertSql += " SELECT SCOPE_IDENTITY()";
 			indent = Convert.ToInt64(new DbClass().ExecuteScalar(insertSql, myParameters, sqlCmd));
@@ -229,8 +231,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 				}
 			}
 
-			myColumns = myColumns.Substring(0, myColumns.LastIndexOf(","));
-			myValues = myValues.Substring(0, myValues.LastIndexOf(","));
+			myColumns = myColumns.TrimEnd(',');
+			myValues = myValues.TrimEnd(',');
 
 			if (paraList.Count > 0)
 			{

@@ -158,7 +158,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             SqlParameter[] parameters = null;
             if (!GetInsertPart(myWCR_SchoolClassRoomExercises, out parameters, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             // SCOPE_IDENTITY is appended to the same batch so that it reports the identity created
             // by this INSERT's scope. Its decimal result is converted to long.
             sql += " SELECT SCOPE_IDENTITY()";
@@ -185,7 +188,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             SqlParameter[] parameters = null;
             if (!GetInsertPart(myWCR_SchoolClassRoomExercises, out parameters, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, parameters, sqlCmd));
             return indent;
@@ -217,8 +223,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // This drops the trailing comma. For example, "A,B," becomes "A,B" and "@A,@B,"
             // becomes "@A,@B".
-            part1 = part1.Substring(0, part1.LastIndexOf(","));
-            part2 = part2.Substring(0, part2.LastIndexOf(","));
+            part1 = part1.TrimEnd(',');
+            part2 = part2.TrimEnd(',');
             if (parameters.Count > 0)
             {
                 dp = new SqlParameter[parameters.Count];

@@ -130,7 +130,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             SqlParameter[] parameters = null;
             if (!GetInsertPart(myWCR_SchoolClassRoomSeat, out parameters, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             // SCOPE_IDENTITY in the same batch returns the identity created by this INSERT. Its
             // decimal result is converted to long.
             sql += " SELECT SCOPE_IDENTITY()";
@@ -153,7 +156,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             SqlParameter[] parameters = null;
             if (!GetInsertPart(myWCR_SchoolClassRoomSeat, out parameters, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, parameters, sqlCmd));
             return indent;
@@ -185,8 +191,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // This trims the trailing comma from the column list and the parameter list. For
             // example, "RoomID_bigint,SerialNumber_int," becomes "RoomID_bigint,SerialNumber_int".
-            part1 = part1.Substring(0, part1.LastIndexOf(","));
-            part2 = part2.Substring(0, part2.LastIndexOf(","));
+            part1 = part1.TrimEnd(',');
+            part2 = part2.TrimEnd(',');
             if (parameters.Count > 0)
             {
                 dp = new SqlParameter[parameters.Count];

@@ -168,7 +168,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 		string sql = null;
 		SqlParameter[] dp = null;
 		if (!GetInsertPart(myWCR_SchoolClassRoom_DataPushFlow, out dp, out sql))
+		{
 		    indent = 0;
+		    return indent;
+		}
 		// SCOPE_IDENTITY runs in the same batch, so it returns the identity created by this INSERT
 		// and not one created by a trigger.
 		sql += " SELECT SCOPE_IDENTITY()";
@@ -206,7 +209,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 		string sql = null;
 		SqlParameter[] dp = null;
 		if (!GetInsertPart(myWCR_SchoolClassRoom_DataPushFlow, out dp, out sql))
+		{
 		    indent = 0;
+		    return indent;
+		}
 		// The same batch as the transaction command, so the returned identity belongs to this
 		// insert inside the caller's transaction.
 		sql += " SELECT SCOPE_IDENTITY()";
@@ -248,10 +254,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			sqlFields += s[0] + ",";
 			sqlValues += "@" + s[0] + ",";
 		}
-		// If every key was skipped there is no comma, LastIndexOf returns -1 and Substring throws,
-		// so an object with only ID_bigint set fails here rather than returning false.
-		sqlFields = sqlFields.Substring(0, sqlFields.LastIndexOf(","));
-		sqlValues = sqlValues.Substring(0, sqlValues.LastIndexOf(","));
+		sqlFields = sqlFields.TrimEnd(',');
+		sqlValues = sqlValues.TrimEnd(',');
 		if (parameters.Count > 0)
 		{
 			dp = new SqlParameter[parameters.Count];

@@ -175,6 +175,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SchoolCourse, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -206,6 +207,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SchoolCourse, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -246,8 +248,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             // Drops the trailing comma. For example, "A,B," becomes "A,B" and "@A,@B," becomes
             // "@A,@B".
-            columns = columns.Substring(0, columns.LastIndexOf(","));
-            columnValues = columnValues.Substring(0, columnValues.LastIndexOf(","));
+            columns = columns.TrimEnd(',');
+            columnValues = columnValues.TrimEnd(',');
 
             if (parms.Count <= 0)
             {

@@ -150,7 +150,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			SqlParameter[] dp;
 			bool bExists = GetInsertPart(myWCR_SchoolMajorClass, out dp, out sql);
 			if (!bExists)
+			{
 				indent = 0;
+				return indent;
+			}
 
 			// SCOPE_IDENTITY() in the same batch returns the identity from this INSERT, unaffected
 			// by triggers or other connections.
@@ -180,7 +183,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			SqlParameter[] dp;
 			bool bExists = GetInsertPart(myWCR_SchoolMajorClass, out dp, out sql);
 			if (!bExists)
+			{
 				indent = 0;
+				return indent;
+			}
 
 			sql = sql + " SELECT SCOPE_IDENTITY()";
 			indent = System.Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -220,8 +226,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 				}
 			}
 			//去掉最后的","号
-			fields = fields.Substring(0, fields.LastIndexOf(","));
-			values = values.Substring(0, values.LastIndexOf(","));
+			fields = fields.TrimEnd(',');
+			values = values.TrimEnd(',');
 
 			if (parameters.Count > 0)
 			{

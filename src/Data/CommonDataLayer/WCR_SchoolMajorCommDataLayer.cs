@@ -162,6 +162,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SchoolMajor, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // SCOPE_IDENTITY() runs in the same batch as the INSERT, so it returns the identity
             // created by this insert's scope, not one created by a trigger. SQL Server returns it
@@ -205,6 +206,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SchoolMajor, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             // This is the same batch as the stand-alone overload, but it executes on the caller's
@@ -253,8 +255,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // This cuts the trailing comma. For example, "A,B," becomes "A,B", and "@A,@B,"
             // becomes "@A,@B".
-            theColumn = theColumn.Substring(0, theColumn.LastIndexOf(","));
-            theParam = theParam.Substring(0, theParam.LastIndexOf(","));
+            theColumn = theColumn.TrimEnd(',');
+            theParam = theParam.TrimEnd(',');
             //组装SQL参数
             if (lstSqlParameter.Count > 0)
             {

@@ -187,6 +187,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SchoolStudent, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             // Appending SELECT SCOPE_IDENTITY() to the same batch returns the identity produced by
             // this INSERT in its own scope, not one from a trigger. The decimal result is
@@ -230,6 +231,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SchoolStudent, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             // This is the same batch as the stand-alone overload, run through the caller's command
@@ -278,8 +280,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // The last comma is cut, so "A,B," becomes "A,B". The parameter list is trimmed the
             // same way.
-            theColumn = theColumn.Substring(0, theColumn.LastIndexOf(","));
-            theParam = theParam.Substring(0, theParam.LastIndexOf(","));
+            theColumn = theColumn.TrimEnd(',');
+            theParam = theParam.TrimEnd(',');
             //组装SQL参数
             if (lstSqlParameter.Count > 0)
             {

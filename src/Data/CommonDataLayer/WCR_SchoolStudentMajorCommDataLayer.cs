@@ -208,6 +208,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_SchoolStudentMajor, out dp, out strSQL))
 			{
 				indent = 0;
+				return indent;
 			}
 
             // SELECT SCOPE_IDENTITY() runs in the same batch, so the scalar is the identity this
@@ -259,6 +260,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_SchoolStudentMajor, out dp, out strSQL))
 			{
 				indent = 0;
+				return indent;
 			}
 
 			strSQL += " SELECT SCOPE_IDENTITY()";
@@ -308,8 +310,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     strPart += "@" + value[0] + ",";
                  }
             }
-			strFields = strFields.Substring(0, strFields.LastIndexOf(","));
-			strPart = strPart.Substring(0, strPart.LastIndexOf(","));
+			strFields = strFields.TrimEnd(',');
+			strPart = strPart.TrimEnd(',');
 
             
             if (sps.Count > 0)

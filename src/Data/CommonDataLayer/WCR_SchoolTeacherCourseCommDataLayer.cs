@@ -203,6 +203,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_SchoolTeacherCourse, out dp, out strSQL))
 			{
 				indent = 0;
+				return indent;
 			}
 
             // The identity comes from SCOPE_IDENTITY() in the same batch as the insert. That ties
@@ -253,6 +254,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_SchoolTeacherCourse, out dp, out strSQL))
 			{
 				indent = 0;
+				return indent;
 			}
 
 			strSQL += " SELECT SCOPE_IDENTITY()";
@@ -300,8 +302,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     strPart += "@" + value[0] + ",";
                  }
             }
-			strFields = strFields.Substring(0, strFields.LastIndexOf(","));
-			strPart = strPart.Substring(0, strPart.LastIndexOf(","));
+			strFields = strFields.TrimEnd(',');
+			strPart = strPart.TrimEnd(',');
 
             
             if (sps.Count > 0)

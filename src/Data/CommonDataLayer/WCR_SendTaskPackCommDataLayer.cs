@@ -175,7 +175,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string strSql = null;
             SqlParameter[] sqlParameters = null;
             if (!GetInsertPart((ExtendedAttribute)myWCR_SendTaskPack, out sqlParameters, out strSql))
+            {
                 indent = 0;
+                return indent;
+            }
             // SCOPE_IDENTITY() returns the identity value made by the INSERT in this same batch,
             // and ExecuteScalar reads it back as the new id.
             strSql += " SELECT SCOPE_IDENTITY()";
@@ -209,7 +212,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string strSql = null;
             SqlParameter[] sqlParameters = null;
             if (!GetInsertPart((ExtendedAttribute)myWCR_SendTaskPack, out sqlParameters, out strSql))
+            {
                 indent = 0;
+                return indent;
+            }
             strSql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(strSql, sqlParameters, sqlCmd));
             return indent;
@@ -247,10 +253,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 sqlColumn += tmpKey[0] + ",";
                 sqlValue += ("@" + tmpKey[0] + ",");
             }
-            // This drops the trailing comma. If no column was added, LastIndexOf returns -1 and
-            // Substring throws before the count check below is reached.
-            sqlColumn = sqlColumn.Substring(0, sqlColumn.LastIndexOf(","));
-            sqlValue = sqlValue.Substring(0, sqlValue.LastIndexOf(","));
+            // This drops the trailing comma.
+            sqlColumn = sqlColumn.TrimEnd(',');
+            sqlValue = sqlValue.TrimEnd(',');
             if (sqlParameterList.Count > 0)
             {
                 dp = new SqlParameter[sqlParameterList.Count];

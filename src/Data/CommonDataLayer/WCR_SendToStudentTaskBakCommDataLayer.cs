@@ -166,7 +166,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string strSql = null;
             SqlParameter[] sqlParameters = null;
             if (!GetInsertPart((ExtendedAttribute)myWCR_SendToStudentTaskBak, out sqlParameters, out strSql))
+            {
                 indent = 0;
+                return indent;
+            }
             // SCOPE_IDENTITY() in the same batch returns the identity made by this INSERT, and it
             // becomes the returned id.
             strSql += " SELECT SCOPE_IDENTITY()";
@@ -198,7 +201,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string strSql = null;
             SqlParameter[] sqlParameters = null;
             if (!GetInsertPart((ExtendedAttribute)myWCR_SendToStudentTaskBak, out sqlParameters, out strSql))
+            {
                 indent = 0;
+                return indent;
+            }
             strSql += " SELECT SCOPE_IDENTITY()";
             // This executes on the caller's command, so the new id is read within the caller's
             // transaction.
@@ -235,9 +241,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 sqlColumn += tmpKey[0] + ",";
                 sqlValue += ("@" + tmpKey[0] + ",");
             }
-            // With no columns, LastIndexOf gives -1 and Substring throws before the count check.
-            sqlColumn = sqlColumn.Substring(0, sqlColumn.LastIndexOf(","));
-            sqlValue = sqlValue.Substring(0, sqlValue.LastIndexOf(","));
+            sqlColumn = sqlColumn.TrimEnd(',');
+            sqlValue = sqlValue.TrimEnd(',');
             if (sqlParameterList.Count > 0)
             {
                 dp = new SqlParameter[sqlParameterList.Count];

@@ -173,11 +173,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sql = null;
             SqlParameter[] dp = null;
-            // When nothing is built, indent is set to 0, but execution still goes on and runs the
-            // empty statement followed by the identity query.
             if (!GetInsertPart(myWCR_SendToStudentTask, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY() is appended to the same batch so it reads the identity made by this
@@ -215,6 +214,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SendToStudentTask, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -260,10 +260,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     fileValues += "@" + sp[0] + ",";
                 }
             }
-            // With no non-key fields, LastIndexOf returns -1 and Substring throws before the
-            // items.Count check below can return false.
-            fileItems = fileItems.Substring(0, fileItems.LastIndexOf(","));
-            fileValues = fileValues.Substring(0, fileValues.LastIndexOf(","));
+            fileItems = fileItems.TrimEnd(',');
+            fileValues = fileValues.TrimEnd(',');
             if (items.Count > 0)
             {
                 dp = new System.Data.SqlClient.SqlParameter[items.Count];

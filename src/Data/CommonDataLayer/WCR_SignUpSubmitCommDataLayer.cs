@@ -146,11 +146,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sql = null;
             SqlParameter[] dp = null;
-            // If no insert statement can be built, indent is set to 0, yet the identity query
-            // still runs after it.
             if (!GetInsertPart(myWCR_SignUpSubmit, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // Running SCOPE_IDENTITY() in the same batch returns this INSERT's identity; it comes
@@ -187,6 +186,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SignUpSubmit, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -228,10 +228,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     fileValues += "@" + sp[0] + ",";
                 }
             }
-            // If the only key is the identity, LastIndexOf returns -1 and this throws rather than
-            // returning false.
-            fileItems = fileItems.Substring(0, fileItems.LastIndexOf(","));
-            fileValues = fileValues.Substring(0, fileValues.LastIndexOf(","));
+            fileItems = fileItems.TrimEnd(',');
+            fileValues = fileValues.TrimEnd(',');
             if (items.Count > 0)
             {
                 dp = new System.Data.SqlClient.SqlParameter[items.Count];

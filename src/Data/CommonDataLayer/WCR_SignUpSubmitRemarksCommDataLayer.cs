@@ -126,10 +126,11 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             String sql = null;
             SqlParameter[] dps = null;
-            // When GetInsertPart fails, indent is set to 0, but the code still goes on to append
-            // SELECT and execute the statement.
             if (!GetInsertPart(myWCR_SignUpSubmitRemarks, out dps, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64((new DbClass()).ExecuteScalar(sql, dps));
             return indent;
@@ -153,7 +154,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             String sql = null;
             SqlParameter[] dps = null;
             if (!GetInsertPart(myWCR_SignUpSubmitRemarks, out dps, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64((new DbClass()).ExecuteScalar(sql, dps, sqlCmd));
             return indent;
@@ -189,11 +193,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 dstKey += kv[0] + ",";
                 dstValue += "@" + kv[0] + ",";
             }
-            // This trims the trailing comma, e.g. "A,B," becomes "A,B". When every key was
-            // skipped, LastIndexOf returns -1 and Substring throws before the Count check below is
-            // reached.
-            dstKey = dstKey.Substring(0, dstKey.LastIndexOf(","));
-            dstValue = dstValue.Substring(0, dstValue.LastIndexOf(","));
+            // This trims the trailing comma, e.g. "A,B," becomes "A,B".
+            dstKey = dstKey.TrimEnd(',');
+            dstValue = dstValue.TrimEnd(',');
             if (dps.Count > 0)
             {
                 dp = new SqlParameter[dps.Count];

@@ -134,10 +134,11 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             String sql = null;
             SqlParameter[] dps = null;
-            // A failed build leaves indent at 0, but execution still continues with the SELECT
-            // appended.
             if (!GetInsertPart(myWCR_SlaveSchoolClassPlan, out dps, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64((new DbClass()).ExecuteScalar(sql, dps));
             return indent;
@@ -162,7 +163,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             String sql = null;
             SqlParameter[] dps = null;
             if (!GetInsertPart(myWCR_SlaveSchoolClassPlan, out dps, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64((new DbClass()).ExecuteScalar(sql, dps, sqlCmd));
             return indent;
@@ -197,10 +201,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 dstKey += kv[0] + ",";
                 dstValue += "@" + kv[0] + ",";
             }
-            // This drops the trailing comma, e.g. "A,B," becomes "A,B". If only the key was
-            // present, LastIndexOf returns -1 and Substring throws here.
-            dstKey = dstKey.Substring(0, dstKey.LastIndexOf(","));
-            dstValue = dstValue.Substring(0, dstValue.LastIndexOf(","));
+            // This drops the trailing comma, e.g. "A,B," becomes "A,B".
+            dstKey = dstKey.TrimEnd(',');
+            dstValue = dstValue.TrimEnd(',');
             if (dps.Count > 0)
             {
                 dp = new SqlParameter[dps.Count];

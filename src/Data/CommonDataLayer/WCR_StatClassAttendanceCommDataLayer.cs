@@ -167,6 +167,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_StatClassAttendance, out dp, out strSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// SCOPE_IDENTITY is appended to the same batch so it returns the identity produced by
 			// this INSERT. It is not affected by triggers or other sessions. The value comes back
@@ -202,6 +203,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_StatClassAttendance, out dp, out strSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			strSql += " SELECT SCOPE_IDENTITY()";
 			indent = Convert.ToInt64(new DbClass().ExecuteScalar(strSql, dp, sqlCmd));
@@ -247,8 +249,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 				}
 			}
 			// Cuts the trailing comma left by the loop, so "A,B," becomes "A,B".
-			colName = colName.Substring(0, colName.LastIndexOf(","));
-			colValue = colValue.Substring(0, colValue.LastIndexOf(","));
+			colName = colName.TrimEnd(',');
+			colValue = colValue.TrimEnd(',');
 			if (sqlParas.Count > 0)
 			{
 				dp = new SqlParameter[sqlParas.Count];

@@ -194,6 +194,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_StatClass, out dp, out strSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// Runs the INSERT and SCOPE_IDENTITY in one batch so the returned id belongs to this
 			// insert's scope. The decimal scalar is converted to Int64 for the out value and the
@@ -229,6 +230,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_StatClass, out dp, out strSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// Same pattern as the one-argument insert, but executed through the caller's command
 			// and transaction.
@@ -275,8 +277,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 			// Strips the final comma from both lists so the column and value lists stay aligned
 			// one-to-one.
-			colName = colName.Substring(0, colName.LastIndexOf(","));
-			colValue = colValue.Substring(0, colValue.LastIndexOf(","));
+			colName = colName.TrimEnd(',');
+			colValue = colValue.TrimEnd(',');
 			if (sqlParas.Count > 0)
 			{
 				dp = new SqlParameter[sqlParas.Count];

@@ -177,11 +177,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sql = null;
             SqlParameter[] dp = null;
-            // On failure, indent is set to 0 but execution continues. The appended SCOPE_IDENTITY
-            // then runs against whatever sql and dp hold at this point.
             if (GetInsertPart(myWCR_StatStudentClass, out dp, out sql) == false)
             {
                 indent = 0;
+                return indent;
             }
             // Sent in the same batch as the INSERT. SCOPE_IDENTITY returns the identity created in
             // this scope, so triggers that insert elsewhere do not change the returned id.
@@ -214,6 +213,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (GetInsertPart(myWCR_StatStudentClass, out dp, out sql) == false)
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
@@ -256,10 +256,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 strFiled += curStrKvp[0]+",";
                 sqlValue += "@" + curStrKvp[0]+",";
             }
-            // Removes the trailing comma: "A,B," becomes "A,B". If every key was skipped,
-            // LastIndexOf returns -1 and Substring throws before the Count check below is reached.
-            strFiled = strFiled.Substring(0, strFiled.LastIndexOf(","));
-            sqlValue = sqlValue.Substring(0, sqlValue.LastIndexOf(","));
+            // Removes the trailing comma: "A,B," becomes "A,B".
+            strFiled = strFiled.TrimEnd(',');
+            sqlValue = sqlValue.TrimEnd(',');
             if (tmpArray.Count > 0)
             {
                 dp = new SqlParameter[tmpArray.Count];

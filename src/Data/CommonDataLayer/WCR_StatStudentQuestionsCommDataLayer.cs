@@ -166,11 +166,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sql = null;
             SqlParameter[] dp = null;
-            // If GetInsertPart fails, indent is set to 0 but the query still executes with the
-            // partial sql, and the scalar result overwrites indent.
             if (GetInsertPart(myWCR_StatStudentQuestions, out dp, out sql) == false)
             {
                 indent = 0;
+                return indent;
             }
             // Keeping SELECT SCOPE_IDENTITY() in the same batch is what returns this insert's
             // identity instead of one from another session.
@@ -201,6 +200,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (GetInsertPart(myWCR_StatStudentQuestions, out dp, out sql) == false)
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             // The command overload passes dp before sqlCmd, which is the reverse of the
@@ -242,10 +242,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 strFiled += curStrKvp[0]+",";
                 sqlValue += "@" + curStrKvp[0]+",";
             }
-            // If the collection only contained the id, both strings are empty and LastIndexOf
-            // returns -1, so Substring throws.
-            strFiled = strFiled.Substring(0, strFiled.LastIndexOf(","));
-            sqlValue = sqlValue.Substring(0, sqlValue.LastIndexOf(","));
+            strFiled = strFiled.TrimEnd(',');
+            sqlValue = sqlValue.TrimEnd(',');
             if (tmpArray.Count > 0)
             {
                 dp = new SqlParameter[tmpArray.Count];

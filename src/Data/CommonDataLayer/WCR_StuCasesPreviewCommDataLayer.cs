@@ -113,7 +113,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			String sql = null;
 			SqlParameter[] dp = null;
 			if (!GetInsertPart(myWCR_StuCasesPreview, out dp, out sql))
+			{
 				indent = 0;
+				return indent;
+			}
 			// The identity query goes in the same batch as the INSERT. SCOPE_IDENTITY then reports
 			// this row's generated number and ignores identities created by triggers.
 			sql += " SELECT SCOPE_IDENTITY()";
@@ -134,7 +137,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			String sql = null;
 			SqlParameter[] dp = null;
 			if (!GetInsertPart(myWCR_StuCasesPreview, out dp, out sql))
+			{
 				indent = 0;
+				return indent;
+			}
 			sql += " SELECT SCOPE_IDENTITY()";
 			indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
 			return indent;
@@ -162,8 +168,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			}
 			// Drops the trailing comma. For example, "TaskID_bigint,CasesID_bigint," becomes
 			// "TaskID_bigint,CasesID_bigint".
-			c = c.Substring(0, c.LastIndexOf(","));
-			p = p.Substring(0, p.LastIndexOf(","));
+			c = c.TrimEnd(',');
+			p = p.TrimEnd(',');
 			if (parasCollect.Count > 0) {
 				dp = new SqlParameter[parasCollect.Count];
 				parasCollect.CopyTo(dp);

@@ -222,6 +222,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_StuHtmlPreview, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // Runs in the same batch as the INSERT so that SCOPE_IDENTITY returns the identity
@@ -259,6 +260,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_StuHtmlPreview, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -299,8 +301,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
             // This trims the trailing comma: "TaskID_bigint,StudentID_bigint," →
             // "TaskID_bigint,StudentID_bigint".
-            sb = sb.Substring(0, sb.LastIndexOf(","));
-            sbp = sbp.Substring(0, sbp.LastIndexOf(","));
+            sb = sb.TrimEnd(',');
+            sbp = sbp.TrimEnd(',');
             if (paramsList.Count > 0)
             {
                 dp = new SqlParameter[paramsList.Count];

@@ -219,6 +219,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_StuPptPreview, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY in the same batch returns the identity of this insert only, not one
@@ -256,6 +257,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_StuPptPreview, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";

@@ -178,6 +178,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_StuVideoPreview, out paras, out insertSQL))
             {
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY returns the identity made in this scope as a numeric value, so it is
@@ -217,6 +218,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_StuVideoPreview, out paras, out insertSQL))
             {
                 indent = 0;
+                return indent;
             }
 
             insertSQL = insertSQL + " SELECT SCOPE_IDENTITY()";
@@ -257,8 +259,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             // This cuts off the trailing comma. For example, "TaskID_bigint,StudentID_bigint,"
             // becomes "TaskID_bigint,StudentID_bigint", and the values list becomes
             // "@TaskID_bigint,@StudentID_bigint".
-            columns = columns.Substring(0, columns.LastIndexOf(","));
-            vals = vals.Substring(0, vals.LastIndexOf(","));
+            columns = columns.TrimEnd(',');
+            vals = vals.TrimEnd(',');
 
             if (sqlParas.Count > 0)
             {

@@ -108,7 +108,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			String sql = null;
 			SqlParameter[] dp = null;
 			if (!GetInsertPart(myWCR_StudentCourseWareCollect, out dp, out sql))
+			{
 				indent = 0;
+				return indent;
+			}
 			// Runs in the same batch as the INSERT, so SCOPE_IDENTITY returns this row's identity
 			// and not one produced by a trigger.
 			sql += " SELECT SCOPE_IDENTITY()";
@@ -129,7 +132,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			String sql = null;
 			SqlParameter[] dp = null;
 			if (!GetInsertPart(myWCR_StudentCourseWareCollect, out dp, out sql))
+			{
 				indent = 0;
+				return indent;
+			}
 			sql += " SELECT SCOPE_IDENTITY()";
 			indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, dp, sqlCmd));
 			return indent;
@@ -157,8 +163,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer {
 			}
 			// Trims the final comma. For example, "CourseWareID_bigint,StudentID_bigint," becomes
 			// "CourseWareID_bigint,StudentID_bigint".
-			c = c.Substring(0, c.LastIndexOf(","));
-			p = p.Substring(0, p.LastIndexOf(","));
+			c = c.TrimEnd(',');
+			p = p.TrimEnd(',');
 			if (parasCollect.Count > 0) {
 				dp = new SqlParameter[parasCollect.Count];
 				parasCollect.CopyTo(dp);

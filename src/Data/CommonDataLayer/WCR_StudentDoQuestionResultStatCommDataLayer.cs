@@ -191,7 +191,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         SqlParameter[] param = null;
 
         if (!GetInsertPart(myWCR_StudentDoQuestionResultStat, out param, out strSQL))
+        {
             indent = 0;
+            return indent;
+        }
 
         // SCOPE_IDENTITY in the same batch returns the id created by this INSERT alone, not one
         // from a trigger or another session.
@@ -222,7 +225,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         SqlParameter[] param = null;
 
         if (!GetInsertPart(myWCR_StudentDoQuestionResultStat, out param, out strSQL))
+        {
             indent = 0;
+            return indent;
+        }
 
         strSQL += " SELECT SCOPE_IDENTITY()";
         // Reads the new id within the caller's transaction by using their command.
@@ -269,8 +275,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
         // Removes the trailing comma, for example "A,B," becomes "A,B". vals is trimmed alike, so
         // columns and parameters stay aligned.
-        fields = fields.Substring(0, fields.LastIndexOf(","));
-        vals = vals.Substring(0, vals.LastIndexOf(","));
+        fields = fields.TrimEnd(',');
+        vals = vals.TrimEnd(',');
         if (paraList.Count > 0)
         {
             dp = new SqlParameter[paraList.Count];

@@ -177,9 +177,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             SqlParameter[] dp = null;
             if (!GetInsertPart(myWCR_StudentEvaluation, out dp, out sql))
             {
-                // Setting indent to 0 does not end the method. Execution still goes on to append
-                // the identity query to an empty sql string.
                 indent=0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             DbClass db = new DbClass();
@@ -219,6 +218,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_StudentEvaluation, out dp, out sql))
             {
                 indent=0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             DbClass db = new DbClass();
@@ -259,10 +259,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     sqlInsertTwo += "@" + keyWithType[0] + ",";
                 }
             }
-            // If every key was the ID, LastIndexOf returns -1 and Substring throws. That happens
-            // before the Count check below.
-            sqlInsertOne = sqlInsertOne.Substring(0, sqlInsertOne.LastIndexOf(","));
-            sqlInsertTwo = sqlInsertTwo.Substring(0, sqlInsertTwo.LastIndexOf(","));
+            sqlInsertOne = sqlInsertOne.TrimEnd(',');
+            sqlInsertTwo = sqlInsertTwo.TrimEnd(',');
             if (paraList.Count > 0)
             {
                 dp = new SqlParameter[paraList.Count];

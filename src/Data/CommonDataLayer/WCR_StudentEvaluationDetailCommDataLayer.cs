@@ -163,11 +163,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             String sql = null;
             SqlParameter[] dp = null;
-            // A false result only sets indent to 0. The method still appends the identity query
-            // and executes whatever sql holds.
             if (!GetInsertPart(myWCR_StudentEvaluationDetail, out dp, out sql))
             {
                 indent=0;
+                return indent;
             }
             // The identity query is sent in the same batch as the insert so SCOPE_IDENTITY returns
             // this row's identity, not one produced by a trigger.
@@ -205,6 +204,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_StudentEvaluationDetail, out dp, out sql))
             {
                 indent=0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             DbClass db = new DbClass();
@@ -246,10 +246,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                     sqlInsertTwo += "@" + keyWithType[0] + ",";
                 }
             }
-            // When only the ID key was present, LastIndexOf gives -1 and Substring throws before
-            // the empty-list check can return false.
-            sqlInsertOne = sqlInsertOne.Substring(0, sqlInsertOne.LastIndexOf(","));
-            sqlInsertTwo = sqlInsertTwo.Substring(0, sqlInsertTwo.LastIndexOf(","));
+            sqlInsertOne = sqlInsertOne.TrimEnd(',');
+            sqlInsertTwo = sqlInsertTwo.TrimEnd(',');
             if (paraList.Count > 0)
             {
                 dp = new SqlParameter[paraList.Count];

@@ -173,9 +173,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			SqlParameter[] dp= null;
 			if (!GetInsertPart(myWCR_StudentLeaveApply,out dp,out sql))
 			{
-				// indent is set to 0 here, but execution continues. The append and the execute
-				// below still run and overwrite it.
 				indent=0;
+				return indent;
 			}
 			sql+=" SELECT SCOPE_IDENTITY()";
 			DbClass dbc=new DbClass();
@@ -210,6 +209,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_StudentLeaveApply,out dp,out sql))
 			{
 				indent=0;
+				return indent;
 			}
 			sql+=" SELECT SCOPE_IDENTITY()";
 			DbClass dbc=new DbClass();
@@ -244,10 +244,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 					part2 += ("@" + aa[0] + ",");
 				}
 			}
-			// Drops the trailing comma. If the only pair is the id, no comma exists, LastIndexOf
-			// returns -1, and Substring throws before the Count check below is reached.
-			part1 = part1.Substring(0, part1.LastIndexOf(","));
-			part2 = part2.Substring(0, part2.LastIndexOf(","));
+			// Drops the trailing comma.
+			part1 = part1.TrimEnd(',');
+			part2 = part2.TrimEnd(',');
 			if (paraList.Count>0)
 			{
 				dp = new SqlParameter[paraList.Count];

@@ -178,9 +178,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			SqlParameter[] dp= null;
 			if (!GetInsertPart(myWCR_StudentLeaveCourse,out dp,out sql))
 			{
-				// This assignment does not stop the call. The insert still runs and indent is
-				// overwritten by the scalar result.
 				indent=0;
+				return indent;
 			}
 			sql+=" SELECT SCOPE_IDENTITY()";
 			DbClass dbc=new DbClass();
@@ -215,6 +214,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_StudentLeaveCourse,out dp,out sql))
 			{
 				indent=0;
+				return indent;
 			}
 			sql+=" SELECT SCOPE_IDENTITY()";
 			DbClass dbc=new DbClass();
@@ -248,10 +248,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 					part2 += ("@" + aa[0] + ",");
 				}
 			}
-			// Removes the final comma. With no non-id pairs there is no comma, and Substring(0,
-			// -1) throws.
-			part1 = part1.Substring(0, part1.LastIndexOf(","));
-			part2 = part2.Substring(0, part2.LastIndexOf(","));
+			// Removes the final comma.
+			part1 = part1.TrimEnd(',');
+			part2 = part2.TrimEnd(',');
 			if (paraList.Count>0)
 			{
 				dp = new SqlParameter[paraList.Count];

@@ -306,6 +306,7 @@ WCR_StudentOnLineVideoCollect.CreateTime_datetime = reader["CreateTime_datetime"
              if (!GetInsertPart(myWCR_StudentOnLineVideoCollect, out spc, out safeSql))
              {
                  indent = 0;
+                 return indent;
              }
 
              //取得识别列
@@ -371,6 +372,7 @@ WCR_StudentOnLineVideoCollect.CreateTime_datetime = reader["CreateTime_datetime"
              if (!GetInsertPart(myWCR_StudentOnLineVideoCollect, out spc, out safeSql))
              {
                  indent = 0;
+                 return indent;
              }
 
              //取得识别列
@@ -433,8 +435,8 @@ WCR_StudentOnLineVideoCollect.CreateTime_datetime = reader["CreateTime_datetime"
             }
 
             //去除多余的逗号 
-            fileds = fileds.Substring(0, fileds.LastIndexOf(","));
-            paramList = paramList.Substring(0, paramList.LastIndexOf(","));
+            fileds = fileds.TrimEnd(',');
+            paramList = paramList.TrimEnd(',');
 
             if (valueList.Count > 0)
             {

@@ -163,6 +163,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_StudentOnlineQuestion, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // SCOPE_IDENTITY is appended to the same batch so it reports the identity from this
@@ -195,6 +196,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_StudentOnlineQuestion, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -239,10 +241,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 vals += @"@" + ss[0] + ",";
             }
 
-            // Trims the trailing comma. If nothing but the id was set, LastIndexOf returns -1 and
-            // Substring throws before the count check below is reached.
-            cols = cols.Substring(0, cols.LastIndexOf(","));
-            vals = vals.Substring(0, vals.LastIndexOf(","));
+            // Trims the trailing comma.
+            cols = cols.TrimEnd(',');
+            vals = vals.TrimEnd(',');
             //这里需要动态生成SQL语句
             if (inPara.Count > 0)
             {

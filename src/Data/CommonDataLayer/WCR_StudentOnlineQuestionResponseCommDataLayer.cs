@@ -158,6 +158,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_StudentOnlineQuestionResponse, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             // Running SCOPE_IDENTITY in the same batch ties the returned value to this INSERT's
@@ -189,6 +190,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_StudentOnlineQuestionResponse, out dp, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -231,10 +233,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 vals += @"@" + ss[0] + ",";
             }
 
-            // Strips the final comma. This throws when no non-id pair exists, because LastIndexOf
-            // returns -1.
-            cols = cols.Substring(0, cols.LastIndexOf(","));
-            vals = vals.Substring(0, vals.LastIndexOf(","));
+            // Strips the final comma.
+            cols = cols.TrimEnd(',');
+            vals = vals.TrimEnd(',');
             //这里需要动态生成SQL语句
             if (inPara.Count > 0)
             {

@@ -317,6 +317,7 @@ WCR_StudentOrder.CreateTime_datetime = reader["CreateTime_datetime"] == DBNull.V
              if (!GetInsertPart(myWCR_StudentOrder, out spc, out safeSql))
              {
                  indent = 0;
+                 return indent;
              }
 
              //取得识别列
@@ -381,6 +382,7 @@ WCR_StudentOrder.CreateTime_datetime = reader["CreateTime_datetime"] == DBNull.V
              if (!GetInsertPart(myWCR_StudentOrder, out spc, out safeSql))
              {
                  indent = 0;
+                 return indent;
              }
 
              //取得识别列
@@ -442,8 +444,8 @@ WCR_StudentOrder.CreateTime_datetime = reader["CreateTime_datetime"] == DBNull.V
             }
 
             //去除多余的逗号 
-            fileds = fileds.Substring(0, fileds.LastIndexOf(","));
-            paramList = paramList.Substring(0, paramList.LastIndexOf(","));
+            fileds = fileds.TrimEnd(',');
+            paramList = paramList.TrimEnd(',');
 
             if (valueList.Count > 0)
             {

@@ -143,11 +143,11 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null; 
             SqlParameter[] myParms;
             if(!GetInsertPart(myWCR_StudentPersonalLabel, out myParms, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
 
-            // When GetInsertPart returns false, sql stays empty. The batch is then only the
-            // SELECT, which yields NULL, and Convert.ToInt64 turns DBNull into 0, so indent ends
-            // up 0.
             sql += " SELECT SCOPE_IDENTITY()";
             indent = System.Convert.ToInt64(new Ixdarix.WebBase.Data.DbClass().ExecuteScalar(sql, myParms));
 
@@ -169,7 +169,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null; 
             SqlParameter[] myParms;
             if(!GetInsertPart(myWCR_StudentPersonalLabel, out myParms, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = System.Convert.ToInt64(new DbClass().ExecuteScalar(sql, myParms, sqlCmd));
 
@@ -204,11 +207,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 strVal += "@" + keyArr[0] + ",";
             }
 
-            // This trims the trailing comma, for example "A,B," becomes "A,B". If no columns were
-            // collected, LastIndexOf returns -1 and Substring throws ArgumentOutOfRangeException
-            // before the Count check below is reached.
-            strField = strField.Substring(0, strField.LastIndexOf(","));
-            strVal = strVal.Substring(0, strVal.LastIndexOf(","));
+            // This trims the trailing comma, for example "A,B," becomes "A,B".
+            strField = strField.TrimEnd(',');
+            strVal = strVal.TrimEnd(',');
             if (parms.Count > 0)
             {
                 dp = new SqlParameter[parms.Count];

@@ -144,10 +144,11 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sql = null; 
             SqlParameter[] myParms;
-            // Even when building fails, the statement still runs as a bare SELECT. Its NULL result
-            // converts to 0.
             if(!GetInsertPart(myWCR_StudentPracticeRecord, out myParms, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
 
             sql += " SELECT SCOPE_IDENTITY()";
             indent = System.Convert.ToInt64(new Ixdarix.WebBase.Data.DbClass().ExecuteScalar(sql, myParms));
@@ -174,7 +175,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null; 
             SqlParameter[] myParms;
             if(!GetInsertPart(myWCR_StudentPracticeRecord, out myParms, out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = System.Convert.ToInt64(new DbClass().ExecuteScalar(sql, myParms, sqlCmd));
 
@@ -207,10 +211,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 strVal += "@" + keyArr[0] + ",";
             }
 
-            // This removes the final comma, so "A,B," becomes "A,B". With zero columns,
-            // LastIndexOf is -1 and Substring throws before parms.Count is checked.
-            strField = strField.Substring(0, strField.LastIndexOf(","));
-            strVal = strVal.Substring(0, strVal.LastIndexOf(","));
+            // This removes the final comma, so "A,B," becomes "A,B".
+            strField = strField.TrimEnd(',');
+            strVal = strVal.TrimEnd(',');
             if (parms.Count > 0)
             {
                 dp = new SqlParameter[parms.Count];

@@ -225,11 +225,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
           string sql=null;
           SqlParameter[] dp =null;
-          // On failure sql is empty and the appended SELECT still runs; the scalar result replaces
-          // the 0 set here.
           if( !GetInsertPart(myWCR_StudentQuestions, out dp, out sql))
           {
             indent = 0; 
+            return indent;
           }
           // The batch becomes "INSERT ... VALUES(...) SELECT SCOPE_IDENTITY()", so one round trip
           // returns the new number from this scope.
@@ -273,6 +272,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
           if( !GetInsertPart(myWCR_StudentQuestions, out dp, out sql))
           {
             indent = 0; 
+            return indent;
           }
           sql += " SELECT SCOPE_IDENTITY()"; 
           // On the caller's command, SCOPE_IDENTITY stays in the same session and transaction as
@@ -326,10 +326,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             }
 
             //去掉最后一个","
-            mystrKeyColumn = mystrKeyColumn.Substring(0, mystrKeyColumn.LastIndexOf(","));
-            // With no fields besides the number, LastIndexOf gives -1 and Substring throws
-            // ArgumentOutOfRangeException.
-            mystrKeyValue = mystrKeyValue.Substring(0, mystrKeyValue.LastIndexOf(","));
+            mystrKeyColumn = mystrKeyColumn.TrimEnd(',');
+            mystrKeyValue = mystrKeyValue.TrimEnd(',');
 
 
             if (myparamList.Count > 0)

@@ -177,6 +177,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SyncClassConfig, out paras, out insertSQL))
             {
                 indent = 0;
+                return indent;
             }
 
             insertSQL = insertSQL + " SELECT SCOPE_IDENTITY()";
@@ -214,6 +215,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_SyncClassConfig, out paras, out insertSQL))
             {
                 indent = 0;
+                return indent;
             }
 
             // The identity comes back as a numeric value and is converted to Int64. Only
@@ -254,8 +256,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             // This drops the trailing comma. For example, "ClassID_bigint,SchoolID_bigint,"
             // becomes "ClassID_bigint,SchoolID_bigint".
-            columns = columns.Substring(0, columns.LastIndexOf(","));
-            vals = vals.Substring(0, vals.LastIndexOf(","));
+            columns = columns.TrimEnd(',');
+            vals = vals.TrimEnd(',');
 
             if (sqlParas.Count > 0)
             {

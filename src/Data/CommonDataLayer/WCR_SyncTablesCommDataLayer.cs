@@ -197,6 +197,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (retPart == false)
             {
                 indent = 0;
+                return indent;
             }
 
             // The identity query is appended to the same batch, so SCOPE_IDENTITY() returns the
@@ -239,6 +240,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (retPart == false)
             {
                 indent = 0;
+                return indent;
             }
 
             sql = sql + " SELECT SCOPE_IDENTITY()";
@@ -278,10 +280,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 values = values + "@" + val[0] + ",";
             }
 
-            // Cuts the trailing comma left by the loop. If the loop added no column, there is no
-            // comma, and Substring throws.
-            col = col.Substring(0, col.LastIndexOf(","));
-            values = values.Substring(0, values.LastIndexOf(","));
+            // Cuts the trailing comma left by the loop.
+            col = col.TrimEnd(',');
+            values = values.TrimEnd(',');
 
             if (dpList.Count > 0)
             {

@@ -192,6 +192,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (retPart == false)
             {
                 indent = 0;
+                return indent;
             }
 
             // The identity query is appended to the same batch, so SCOPE_IDENTITY() reports this
@@ -232,6 +233,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (retPart == false)
             {
                 indent = 0;
+                return indent;
             }
 
             sql = sql + " SELECT SCOPE_IDENTITY()";
@@ -270,9 +272,9 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 values = values + "@" + val[0] + ",";
             }
 
-            // Drops the trailing comma. Substring throws when no column was appended.
-            col = col.Substring(0, col.LastIndexOf(","));
-            values = values.Substring(0, values.LastIndexOf(","));
+            // Drops the trailing comma.
+            col = col.TrimEnd(',');
+            values = values.TrimEnd(',');
 
             if (dpList.Count > 0)
             {

@@ -181,7 +181,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			string s = null;
 			SqlParameter[] dp;
 			if (GetInsertPart(myWCR_TeacherClassroomNotes, out dp, out s) == false)
-			{ indent = 0; }
+			{ indent = 0; return indent; }
 			// SCOPE_IDENTITY() is appended to the same batch. This returns the identity created by
 			// this INSERT and not one created by a trigger or another session. Convert.ToInt64
 			// turns the decimal it yields into the returned ID.
@@ -221,7 +221,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			string s = null;
 			SqlParameter[] dp;
 			if (GetInsertPart(myWCR_TeacherClassroomNotes, out dp, out s) == false)
-			{ indent = 0; }
+			{ indent = 0; return indent; }
 			s = s + " SELECT SCOPE_IDENTITY()";
 			// Because the INSERT and SELECT SCOPE_IDENTITY() run as one command on the caller's
 			// command, the ID comes from the same scope as the insert.
@@ -274,8 +274,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			}
 
 			// These cuts drop the last trailing comma of each list.
-			sqlfirst = sqlfirst.Substring(0, sqlfirst.LastIndexOf(","));
-			sqlsecond = sqlsecond.Substring(0, sqlsecond.LastIndexOf(","));
+			sqlfirst = sqlfirst.TrimEnd(',');
+			sqlsecond = sqlsecond.TrimEnd(',');
 
 			if (dpl.Count > 0)
 			{

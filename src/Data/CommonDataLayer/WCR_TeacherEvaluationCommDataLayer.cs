@@ -202,7 +202,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			string s = null;
 			SqlParameter[] dp;
 			if (GetInsertPart(myWCR_TeacherEvaluation, out dp, out s) == false)
-			{ indent = 0; }
+			{ indent = 0; return indent; }
 			// SCOPE_IDENTITY() in the same batch returns the identity made by this INSERT only,
 			// even if triggers insert elsewhere.
 			s = s + " SELECT SCOPE_IDENTITY()";
@@ -244,7 +244,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			string s = null;
 			SqlParameter[] dp;
 			if (GetInsertPart(myWCR_TeacherEvaluation, out dp, out s) == false)
-			{ indent = 0; }
+			{ indent = 0; return indent; }
 			s = s + " SELECT SCOPE_IDENTITY()";
 			// The INSERT and the identity query share one execution on the caller's command, which
 			// keeps them in one scope.
@@ -296,8 +296,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 				sqlsecond = sqlsecond + "@" + kvpairRaw[0] + ",";
 			}
 
-			sqlfirst = sqlfirst.Substring(0, sqlfirst.LastIndexOf(","));
-			sqlsecond = sqlsecond.Substring(0, sqlsecond.LastIndexOf(","));
+			sqlfirst = sqlfirst.TrimEnd(',');
+			sqlsecond = sqlsecond.TrimEnd(',');
 
 			if (dpl.Count > 0)
 			{

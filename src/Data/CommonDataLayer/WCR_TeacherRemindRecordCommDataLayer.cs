@@ -183,6 +183,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_TeacherRemindRecord, out dp, out strSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// Appended to the INSERT so that the new identity comes back from the same batch.
 			// SCOPE_IDENTITY is decimal and is narrowed to Int64 here.
@@ -225,6 +226,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 			if (!GetInsertPart(myWCR_TeacherRemindRecord, out dp, out strSql))
 			{
 				indent = 0;
+				return indent;
 			}
 			// The identity query runs on sqlCmd, so it shares that transaction and returns the key
 			// of the row just inserted there.
@@ -259,10 +261,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 				pp.Add(DbClass.AddSqlParameter("@" + cf[0], nv[culturekey], fieldtype));
 
 			}
-			// If ID_bigint was the only key, or there were none, LastIndexOf gives -1 and this
-			// Substring throws.
-			field = field.Substring(0, field.LastIndexOf(","));
-			value = value.Substring(0, value.LastIndexOf(","));
+			field = field.TrimEnd(',');
+			value = value.TrimEnd(',');
 			if (pp.Count > 0)
 			{
 				dp = new SqlParameter[pp.Count];

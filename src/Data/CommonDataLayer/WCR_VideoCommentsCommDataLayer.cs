@@ -203,6 +203,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_VideoComments, out p, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -239,6 +240,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_VideoComments, out p, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             // Both the INSERT and the identity query run as one scalar batch on the caller's
@@ -333,8 +335,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             // Drops the trailing comma. With two fields, "UserID_bigint,Content_nvarchar," becomes
             // "UserID_bigint,Content_nvarchar".
-            strName = strName.Substring(0, strName.LastIndexOf(","));
-            strValue = strValue.Substring(0, strValue.LastIndexOf(","));
+            strName = strName.TrimEnd(',');
+            strValue = strValue.TrimEnd(',');
 
             if (parameters.Count > 0)
             {

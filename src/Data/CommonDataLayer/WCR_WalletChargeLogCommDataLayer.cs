@@ -200,6 +200,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_WalletChargeLog, out p, out sql))
             {
                 indent = 0;
+                return indent;
             }
 
             sql += " SELECT SCOPE_IDENTITY()";
@@ -236,6 +237,7 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             if (!GetInsertPart(myWCR_WalletChargeLog, out p, out sql))
             {
                 indent = 0;
+                return indent;
             }
             sql += " SELECT SCOPE_IDENTITY()";
             // The insert and the identity query run together as one scalar call on the shared
@@ -328,8 +330,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
 
             // Strips the final comma from the name list and the value list, which were built in
             // the same order.
-            strName = strName.Substring(0, strName.LastIndexOf(","));
-            strValue = strValue.Substring(0, strValue.LastIndexOf(","));
+            strName = strName.TrimEnd(',');
+            strValue = strValue.TrimEnd(',');
 
             if (parameters.Count > 0)
             {

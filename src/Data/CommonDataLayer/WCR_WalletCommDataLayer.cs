@@ -106,10 +106,11 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sqlCmd = null;
             System.Data.SqlClient.SqlParameter[] sqlParas = null;
-            // When GetInsertPart fails, indent is set to 0 but execution carries on, and the
-            // appended SELECT then runs alone.
             if (!GetInsertPart(myWCR_Wallet,out sqlParas,out sqlCmd))
+            {
                 indent = 0;
+                return indent;
+            }
             sqlCmd += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sqlCmd, sqlParas));
             return indent;
@@ -130,7 +131,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             System.Data.SqlClient.SqlParameter[] sqlParas = null;
             if (!GetInsertPart(myWCR_Wallet,out sqlParas,out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, sqlParas, sqlCmd));
             return indent;
@@ -168,10 +172,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 fldLists += props[0] + ",";
                 pList += "@" + props[0] + ",";
             }
-            // If no field other than the ID is set, LastIndexOf returns -1 and Substring throws,
-            // so execution never reaches the dpList.Count check.
-            fldLists = fldLists.Substring(0, fldLists.LastIndexOf(","));
-            pList = pList.Substring(0, pList.LastIndexOf(","));
+            fldLists = fldLists.TrimEnd(',');
+            pList = pList.TrimEnd(',');
             if (dpList.Count > 0)
             {
                 dp = new System.Data.SqlClient.SqlParameter[dpList.Count];

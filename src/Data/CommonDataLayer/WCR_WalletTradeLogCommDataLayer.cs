@@ -106,10 +106,11 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
         {
             string sqlCmd = null;
             System.Data.SqlClient.SqlParameter[] sqlParas = null;
-            // On failure indent is set to 0, but the SELECT still runs and its result overwrites
-            // indent.
             if (!GetInsertPart(myWCR_WalletTradeLog,out sqlParas,out sqlCmd))
+            {
                 indent = 0;
+                return indent;
+            }
             sqlCmd += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sqlCmd, sqlParas));
             return indent;
@@ -130,7 +131,10 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
             string sql = null;
             System.Data.SqlClient.SqlParameter[] sqlParas = null;
             if (!GetInsertPart(myWCR_WalletTradeLog,out sqlParas,out sql))
+            {
                 indent = 0;
+                return indent;
+            }
             sql += " SELECT SCOPE_IDENTITY()";
             indent = Convert.ToInt64(new DbClass().ExecuteScalar(sql, sqlParas, sqlCmd));
             return indent;
@@ -167,10 +171,8 @@ namespace Ixdarix.WebBase.Data.CommonDataLayer
                 fldLists += props[0] + ",";
                 pList += "@" + props[0] + ",";
             }
-            // If the ID was the only pair set, LastIndexOf gives -1 and Substring throws before
-            // the Count check is reached.
-            fldLists = fldLists.Substring(0, fldLists.LastIndexOf(","));
-            pList = pList.Substring(0, pList.LastIndexOf(","));
+            fldLists = fldLists.TrimEnd(',');
+            pList = pList.TrimEnd(',');
             if (dpList.Count > 0)
             {
                 dp = new System.Data.SqlClient.SqlParameter[dpList.Count];
