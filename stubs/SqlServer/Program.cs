@@ -305,7 +305,9 @@ namespace SqlServerStandIn
         /// </summary>
         public static List<string> Translate(string sql)
         {
-            sql = Regex.Replace(sql, @"\bSELECT\s+SCOPE_IDENTITY\s*\(\s*\)", ";SELECT last_insert_rowid()", RegexOptions.IgnoreCase);
+            // SCOPE_IDENTITY() is NULL in a batch that inserted no row.
+            string identity = Regex.IsMatch(sql, @"\bINSERT\s+INTO\b", RegexOptions.IgnoreCase) ? "last_insert_rowid()" : "NULL";
+            sql = Regex.Replace(sql, @"\bSELECT\s+SCOPE_IDENTITY\s*\(\s*\)", ";SELECT " + identity, RegexOptions.IgnoreCase);
             var statements = new List<string>();
             var current = new StringBuilder();
             for (int i = 0; i < sql.Length; i++)
