@@ -65,6 +65,14 @@ namespace Ixdarix.WebBase.Tests
                     object layer = Activator.CreateInstance(layerType);
                     MethodInfo getById = layerType.GetMethod("GetById", new[] { typeof(long) });
                     Type entityType = getById.ReturnType;
+                    // An entity with nothing set is not inserted, and no id comes back for it.
+                    object empty = Activator.CreateInstance(entityType);
+                    object[] noArgs = { empty, -1L };
+                    if ((bool)layerType.GetMethod("Insert", new[] { entityType }).Invoke(layer, new[] { empty })
+                        || (long)layerType.GetMethod("Insert", new[] { entityType, typeof(long).MakeByRefType() }).Invoke(layer, noArgs) != 0 || (long)noArgs[1] != 0)
+                    {
+                        faults.Add(layerType.Name + ": an entity with nothing set was inserted");
+                    }
                     var properties = entityType.GetProperties().Where(p => p.CanRead && p.CanWrite && p.Name != "ID_bigint" && ValueFor(p) != null).ToList();
                     if (properties.Count == 0)
                     {

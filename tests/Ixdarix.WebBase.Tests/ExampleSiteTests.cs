@@ -33,6 +33,8 @@ namespace Ixdarix.WebBase.Tests
         public void AProductPageIsRewrittenToItsAspxPage()
         {
             Assert.Contains("fid=12", Get("/product/12.html"));
+            var notFound = Assert.Throws<WebException>(() => Get("/about.html"));
+            Assert.Equal(HttpStatusCode.NotFound, ((HttpWebResponse)notFound.Response).StatusCode);
         }
 
         [Fact]

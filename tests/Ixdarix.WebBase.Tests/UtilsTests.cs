@@ -27,6 +27,7 @@ namespace Ixdarix.WebBase.Tests
             public long ID { get; set; }
             public string Name { get; set; }
             public double Score { get; set; }
+            public decimal Price { get; set; }
             public string Fixed { get { return "fixed"; } }
         }
 
@@ -37,16 +38,18 @@ namespace Ixdarix.WebBase.Tests
             table.Columns.Add("ID", typeof(long));
             table.Columns.Add("Name", typeof(string));
             table.Columns.Add("Score", typeof(decimal));
+            table.Columns.Add("Price", typeof(decimal));
             table.Columns.Add("Fixed", typeof(string));
             table.Columns.Add("Extra", typeof(int));
-            table.Rows.Add(1L, "a", 2.5m, "x", 9);
-            table.Rows.Add(2L, DBNull.Value, 1m, "y", 9);
+            table.Rows.Add(1L, "a", 2.5m, 9.99m, "x", 9);
+            table.Rows.Add(2L, DBNull.Value, 1m, 0m, "y", 9);
 
             List<Row> rows = ModelConvertHelper<Row>.ConvertToModel(table);
 
             Assert.Equal(2, rows.Count);
             Assert.Equal("a", rows[0].Name);
             Assert.Equal(2.5, rows[0].Score);
+            Assert.Equal(9.99m, rows[0].Price);
             Assert.Null(rows[1].Name);
             Assert.Equal(2L, rows[1].ID);
             Assert.Equal("fixed", rows[1].Fixed);
