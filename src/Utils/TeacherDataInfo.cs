@@ -15,7 +15,7 @@ namespace Ixdarix.WebBase.Utils
                 if (string.IsNullOrEmpty(objStr))
                     return "";
                 else
-                    return objStr.ToString();
+                    return objStr;
             }
 
         }
@@ -31,7 +31,7 @@ namespace Ixdarix.WebBase.Utils
                 if (string.IsNullOrEmpty(objStr))
                     return "";
                 else
-                    return objStr.ToString();
+                    return objStr;
             }
         }
 
@@ -61,7 +61,7 @@ namespace Ixdarix.WebBase.Utils
                 if (string.IsNullOrEmpty(objStr))
                     return "";
                 else
-                    return objStr.ToString();
+                    return objStr;
             }
 
         }
@@ -77,7 +77,7 @@ namespace Ixdarix.WebBase.Utils
                 if (string.IsNullOrEmpty(objStr))
                     return "http://student.portal.example/mb/img/touxiang.jpg";
                 else
-                    return objStr.ToString();
+                    return objStr;
             }
         }
     }

@@ -14,8 +14,7 @@ namespace Ixdarix.WebBase.Utils
 
         public void ProcessRequest(HttpContext Context)
         {
-            string strRawUrl = Context.Request.RawUrl.ToString().ToLower();
-            string url = strRawUrl;
+            string url = Context.Request.RawUrl.ToLower();
             if (Regex.Match(url, @"/product/[0-9]+\Shtml").Success)
             {
                 string s = Regex.Replace(url, @"[0-9]+\Shtml", "default.aspx?fid=" + Regex.Match(url, "[0-9]+").ToString(), RegexOptions.IgnoreCase);
