@@ -31,8 +31,8 @@ for port in 14330 11211 8080; do
     wait_port $port
 done
 
-# MariaDB on 127.0.0.1:13306, with root's password of MysqlDBHelper's connection string, the main
-# database from src/Data/Tenant.sql, and db.example, the main database's host, on this machine.
+# MariaDB on 127.0.0.1:13306, with root's password of the tests' BasicConnectionString, and the
+# main database from src/Data/Tenant.sql.
 mariadb-install-db --user=root --datadir="$run/mariadb" --auth-root-authentication-method=normal >/dev/null
 mariadbd --user=root --datadir="$run/mariadb" --port=13306 --bind-address=127.0.0.1 --skip-name-resolve --socket="$run/mariadb.sock" 2>"$run/mariadb.log" &
 pids+=($!)
@@ -43,7 +43,6 @@ ALTER USER 'root'@'127.0.0.1' IDENTIFIED BY '<password>';
 GRANT ALL ON *.* TO 'root'@'127.0.0.1' WITH GRANT OPTION;
 SQL
 mariadb --socket="$run/mariadb.sock" -uroot <src/Data/Tenant.sql
-grep -q '[[:space:]]db\.example$' /etc/hosts || echo '127.0.0.1 db.example' >>/etc/hosts
 
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 log="$run/xunit.log"

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Linq;
 using System.Web;
@@ -15,9 +16,12 @@ namespace Ixdarix.WebBase.Data
     public class MysqlDBHelper
     {
         /// <summary>
-        /// 这里是主库的连接字符串
+        /// 这里是主库的连接字符串，读自应用配置 connectionStrings 中的 BasicConnectionString
         /// </summary>
-        private const string _basicConnectionStr = "Server=db.example;Port=13306;Database=marking_basic;Uid=root;Pwd=<password>;MinimumPoolSize=10;MaximumPoolSize=512;CharSet=utf8mb4;AllowLoadLocalInfile=true;AllowUserVariables=True;";
+        private static string _basicConnectionStr
+        {
+            get { return ConfigurationManager.ConnectionStrings["BasicConnectionString"].ConnectionString; }
+        }
         /// <summary>
         /// 由主库的租户表 tenant 分配到的库连接字符串
         /// </summary>
